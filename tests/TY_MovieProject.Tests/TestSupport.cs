@@ -1,0 +1,183 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TY_MovieProject;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TY_MovieProject.Tests
+{
+    /// <summary>
+    /// A fresh working folder holding copies of the shipped databases, made the current
+    /// directory for one test, since the program's paths are relative.
+    /// </summary>
+    public sealed class Workspace : IDisposable
+    {
+        private readonly string previous = Directory.GetCurrentDirectory();
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "tymp-" + Guid.NewGuid().ToString("N"));
+
+        public Workspace()
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "kayitlar");
+            Directory.CreateDirectory(Path.Combine(Folder, "kayitlar"));
+            foreach (string file in Directory.GetFiles(source, "*.s3db"))
+                File.Copy(file, Path.Combine(Folder, "kayitlar", Path.GetFileName(file)));
+            Directory.SetCurrentDirectory(Folder);
+        }
+
+        public void Movies(string sql, params object[] values) { Execute("kayitlar/tymovies.s3db", sql, values); }
+
+        public void Series(string sql, params object[] values) { Execute("kayitlar/tyseries.s3db", sql, values); }
+
+        public object MovieValue(string sql, params object[] values) { return Scalar("kayitlar/tymovies.s3db", sql, values); }
+
+        public object SeriesValue(string sql, params object[] values) { return Scalar("kayitlar/tyseries.s3db", sql, values); }
+
+        /// <summary>Adds a film row as the add job writes it.</summary>
+        public void AddFilm(string id, string title, string year, string genre, string actors, string director, string imdb, string mine, string watched, string added)
+        {
+            Movies("INSERT INTO filmler (imdbIDs,filmAdi,filmYili,filmKonusu,filmPoster,filmTur,filmOyuncular,filmYonetmen,filmImdbPuan,filmPuanim,filmSenarist,filmIzlenmeDurumu,filmYorumum,filminSuresi,filmIzlenmeTarihi,filmEklenmeTarihi) VALUES (@p0,@p1,@p2,'Plot of ' || @p1,'',@p3,@p4,@p5,@p6,@p7,'A Writer',@p8,'',  '120 min',CASE WHEN @p8='1' THEN @p9 END,@p9)",
+                id, title, year, genre, actors, director, imdb, mine, watched, DateTime.Parse(added));
+        }
+
+        private static SQLiteCommand Command(SQLiteConnection connection, string sql, object[] values)
+        {
+            var command = new SQLiteCommand(sql, connection);
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            return command;
+        }
+
+        private static void Execute(string file, string sql, object[] values)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                Command(connection, sql, values).ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(string file, string sql, object[] values)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                return Command(connection, sql, values).ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(previous);
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>Reaches the form's private parts the way the designer's wiring does.</summary>
+    public static class Ui
+    {
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static Ana Open()
+        {
+            var ana = new Ana();
+            ana.Show();
+            Application.DoEvents();
+            return ana;
+        }
+
+        public static T Get<T>(this Ana ana, string field)
+        {
+            return (T)typeof(Ana).GetField(field, All).GetValue(ana);
+        }
+
+        public static void Set(this Ana ana, string field, object value)
+        {
+            typeof(Ana).GetField(field, All).SetValue(ana, value);
+        }
+
+        public static object Call(this Ana ana, string method, params object[] args)
+        {
+            return typeof(Ana).GetMethod(method, All).Invoke(ana, args);
+        }
+
+        /// <summary>Raises an event through the control's protected On... method.</summary>
+        public static void Raise(object control, string onMethod, EventArgs args)
+        {
+            MethodInfo method = null;
+            for (Type t = control.GetType(); method == null && t != null; t = t.BaseType)
+                method = t.GetMethod(onMethod, All | BindingFlags.DeclaredOnly, null, new[] { args.GetType() }, null)
+                    ?? t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(m => m.Name == onMethod && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(args));
+            method.Invoke(control, new object[] { args });
+            Application.DoEvents();
+        }
+
+        public static void Click(object control) { Raise(control, "OnClick", EventArgs.Empty); }
+
+        public static void LeftClick(Control control)
+        {
+            Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        public static void Key(Control control, char key)
+        {
+            var args = new KeyPressEventArgs(key);
+            Raise(control, "OnKeyPress", args);
+            if (!args.Handled && control is TextBox box && !char.IsControl(key))
+            {
+                box.SelectedText = key.ToString();
+            }
+        }
+
+        public static void Enter(Control control)
+        {
+            Raise(control, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Raise(control, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
+        public static PictureBox[] Tiles(this Ana ana)
+        {
+            return ana.Get<Panel>("panel_Ana").Controls.OfType<PictureBox>().ToArray();
+        }
+
+        public static string[] Labels(this Ana ana, string panel)
+        {
+            return ana.Get<Panel>(panel).Controls.OfType<Label>().Select(l => l.Text).ToArray();
+        }
+
+        /// <summary>
+        /// Arms a timer that answers the next message box with the given button and records its
+        /// caption and text.
+        /// </summary>
+        public static MessageAnswer Answer(DialogResult result)
+        {
+            var answer = new MessageAnswer();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                answer.Caption = box.Text;
+                answer.Text = (string)box.GetType().GetField("msgbox_text", All).GetValue(box);
+                answer.Shown++;
+                Button button = box.Controls.OfType<Button>().First(b => b.DialogResult == result);
+                button.PerformClick();
+            };
+            timer.Start();
+            answer.Timer = timer;
+            return answer;
+        }
+    }
+
+    public sealed class MessageAnswer
+    {
+        public string Caption, Text;
+        public int Shown;
+        public Timer Timer;
+    }
+}
