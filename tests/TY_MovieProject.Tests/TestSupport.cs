@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using TY_MovieProject;
@@ -150,34 +151,57 @@ namespace TY_MovieProject.Tests
         }
 
         /// <summary>
-        /// Arms a timer that answers the next message box with the given button and records its
-        /// caption and text.
+        /// Arms a timer that answers every message box shown until it is disposed with the given
+        /// button, and records their captions and texts.
         /// </summary>
         public static MessageAnswer Answer(DialogResult result)
         {
             var answer = new MessageAnswer();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            answer.Timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                 if (box == null) return;
-                timer.Stop();
-                answer.Caption = box.Text;
-                answer.Text = (string)box.GetType().GetField("msgbox_text", All).GetValue(box);
-                answer.Shown++;
-                Button button = box.Controls.OfType<Button>().First(b => b.DialogResult == result);
-                button.PerformClick();
+                answer.Captions.Add(box.Text);
+                answer.Texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
+                box.GetType().GetMethod(result == DialogResult.OK ? "OkClick" : result + "Click", All).Invoke(box, new object[] { box, EventArgs.Empty });
             };
-            timer.Start();
-            answer.Timer = timer;
+            answer.Timer.Start();
             return answer;
         }
     }
 
-    public sealed class MessageAnswer
+    /// <summary>The OMDb stand-in, started on a free loopback port and set as the web proxy.</summary>
+    public sealed class StandIn : IDisposable
     {
-        public string Caption, Text;
-        public int Shown;
-        public Timer Timer;
+        private readonly IWebProxy previous = WebRequest.DefaultWebProxy;
+        private readonly OmdbStandIn.OmdbServer server = new OmdbStandIn.OmdbServer(
+            OmdbStandIn.Catalog.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalog.xml")));
+
+        public StandIn()
+        {
+            server.Start(0);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port + "/");
+        }
+
+        public void Stop() { server.Dispose(); }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            WebRequest.DefaultWebProxy = previous;
+        }
+    }
+
+    public sealed class MessageAnswer : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Captions = new System.Collections.Generic.List<string>();
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+        public readonly Timer Timer = new Timer { Interval = 50 };
+
+        public string Text { get { return Texts.LastOrDefault(); } }
+
+        public string Caption { get { return Captions.LastOrDefault(); } }
+
+        public void Dispose() { Timer.Dispose(); }
     }
 }

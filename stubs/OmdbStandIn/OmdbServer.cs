@@ -1,0 +1,154 @@
+// Part of the OMDb stand-in: an HTTP proxy on 127.0.0.1 that answers OMDb's own URLs
+// (www.omdbapi.com) and the poster URLs it hands out (img.omdbapi.com), and refuses the rest.
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Web;
+
+namespace OmdbStandIn
+{
+    public class OmdbServer : IDisposable
+    {
+        public const string ApiHost = "www.omdbapi.com";
+        private readonly Catalog catalog;
+        private TcpListener listener;
+
+        public OmdbServer(Catalog catalog)
+        {
+            this.catalog = catalog;
+        }
+
+        public int Port { get; private set; }
+
+        public void Start(int port)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(Accept) { IsBackground = true, Name = "OMDb stand-in" }.Start();
+        }
+
+        private void Accept()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                }
+            }
+            catch (SocketException)
+            {
+                // The listener was stopped.
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                try
+                {
+                    NetworkStream stream = client.GetStream();
+                    string[] request = ReadHead(stream).Split(' ');
+                    if (request.Length < 2)
+                        return;
+                    if (request[0] == "CONNECT")
+                    {
+                        Send(stream, 405, "text/plain", Encoding.UTF8.GetBytes("CONNECT is not served here"));
+                        return;
+                    }
+                    Uri url;
+                    if (request[0] != "GET" || !Uri.TryCreate(request[1], UriKind.Absolute, out url) || url.Scheme != "http")
+                    {
+                        Send(stream, 400, "text/plain", Encoding.UTF8.GetBytes("only GET of http:// URLs"));
+                        return;
+                    }
+                    Answer(stream, url);
+                }
+                catch (IOException)
+                {
+                    // The client went away.
+                }
+            }
+        }
+
+        private void Answer(Stream stream, Uri url)
+        {
+            if (url.Host == ApiHost)
+            {
+                Send(stream, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(catalog.Answer(HttpUtility.ParseQueryString(url.Query))));
+            }
+            else if (url.Host == Catalog.PosterHost && url.AbsolutePath.EndsWith(".jpg"))
+            {
+                string title = catalog.TitleOf(Path.GetFileNameWithoutExtension(url.AbsolutePath));
+                if (title == null)
+                    Send(stream, 404, "text/plain", Encoding.UTF8.GetBytes("no such poster"));
+                else
+                    Send(stream, 200, "image/jpeg", Picture(title, 300, 444));
+            }
+            else
+            {
+                Send(stream, 502, "text/plain", Encoding.UTF8.GetBytes("host not served by the stand-in: " + url.Host));
+            }
+        }
+
+        /// <summary>A plain JPEG with the title written on a colour taken from the title.</summary>
+        public static byte[] Picture(string title, int width, int height)
+        {
+            int hash = 17;
+            foreach (char c in title)
+                hash = unchecked(hash * 31 + c);
+            using (var bitmap = new Bitmap(width, height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, width / 12f, FontStyle.Bold))
+            using (var memory = new MemoryStream())
+            {
+                graphics.Clear(Color.FromArgb(40 + (hash & 0x7F), 40 + ((hash >> 8) & 0x7F), 40 + ((hash >> 16) & 0x7F)));
+                graphics.DrawString(title, font, Brushes.White, new RectangleF(10, 10, width - 20, height - 20),
+                    new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                bitmap.Save(memory, ImageFormat.Jpeg);
+                return memory.ToArray();
+            }
+        }
+
+        private static string ReadHead(Stream stream)
+        {
+            var head = new StringBuilder();
+            int b;
+            while ((b = stream.ReadByte()) != -1)
+            {
+                head.Append((char)b);
+                if (head.Length >= 4 && head.ToString(head.Length - 4, 4) == "\r\n\r\n")
+                    break;
+            }
+            int end = head.ToString().IndexOf("\r\n", StringComparison.Ordinal);
+            return end < 0 ? head.ToString() : head.ToString(0, end);
+        }
+
+        private static void Send(Stream stream, int status, string type, byte[] body)
+        {
+            string head = "HTTP/1.1 " + status + " " + (status == 200 ? "OK" : "Error") + "\r\nContent-Type: " + type +
+                "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+            byte[] headBytes = Encoding.ASCII.GetBytes(head);
+            stream.Write(headBytes, 0, headBytes.Length);
+            stream.Write(body, 0, body.Length);
+            stream.Flush();
+        }
+
+        public void Dispose()
+        {
+            if (listener != null)
+                listener.Stop();
+        }
+    }
+}
