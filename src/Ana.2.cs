@@ -154,7 +154,7 @@ namespace TY_MovieProject
                 // The poster file is named after the same code used in the WHERE clause, so
                 // imdbKodu must still hold the deleted entry's code. File.Delete does nothing when
                 // the file is missing.
-                File.Delete(@"filmResim\" + imdbKodu + ".jpg");
+                File.Delete(@"filmResim/" + imdbKodu + ".jpg");
                 panel_Gor.Visible = false;
                 panel_Gor.Enabled = false;
                 panel_ekle.Visible = false;
@@ -171,7 +171,7 @@ namespace TY_MovieProject
                 kaldirmakomutu.Parameters.AddWithValue("@Kodum", imdbKodu ?? "");
                 kaldirmakomutu.ExecuteNonQuery();
                 diziBaglanti.Close();
-                File.Delete(@"diziResim\" + imdbKodu + ".jpg");
+                File.Delete(@"diziResim/" + imdbKodu + ".jpg");
                 // Season tables are dropped for 1 up to the number of items in cmb_sezonSec, so
                 // the combo box must still hold this series' seasons at this point. SezonTabloAdi
                 // reads lbl_filmAdi, so that label must still show the deleted series' title here.

@@ -173,7 +173,7 @@ namespace TY_MovieProject
                                     // The path is relative, so the file lands under the working
                                     // directory. The filmResim folder must already exist, or
                                     // WriteAllBytes throws.
-                                    File.WriteAllBytes("filmResim\\" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
+                                    File.WriteAllBytes("filmResim/" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
                                 }
                             }
                             else
@@ -181,7 +181,7 @@ namespace TY_MovieProject
                                 using (WebClient client = new WebClient())
                                 {
                                     byte[] data = client.DownloadData(pic_FilmResim.ImageLocation.ToString()); // Resim çekip buraya kaydedecek
-                                    File.WriteAllBytes("diziResim\\" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
+                                    File.WriteAllBytes("diziResim/" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
                                 }
                             }
                         }
@@ -199,7 +199,7 @@ namespace TY_MovieProject
                                 using (WebClient client = new WebClient())
                                 {
                                     byte[] data = client.DownloadData(pic_FilmResim.ImageLocation.ToString()); // Resim çekip buraya kaydedecek
-                                    File.WriteAllBytes("filmResim\\" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
+                                    File.WriteAllBytes("filmResim/" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
                                 }
                             }
                             else
@@ -207,7 +207,7 @@ namespace TY_MovieProject
                                 using (WebClient client = new WebClient())
                                 {
                                     byte[] data = client.DownloadData(pic_FilmResim.ImageLocation.ToString()); // Resim çekip buraya kaydedecek
-                                    File.WriteAllBytes("diziResim\\" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
+                                    File.WriteAllBytes("diziResim/" + imdbKodu + ".jpg", data);  // Resim kaydetme adresi
                                 }
                             }
                         }

@@ -469,7 +469,7 @@ namespace TY_MovieProject
                     // The 132x194 tile size must stay in step with the grid steps below: 140
                     // horizontally and 200 vertically, which leaves 8 px and 6 px gaps.
                     pic.Size = new System.Drawing.Size(132, 194); //ALTTAKİ İŞLEM İLE UYUMLU OLMALI
-                    pic.ImageLocation = @"filmResim\" + dt.Rows[w][1].ToString() + ".jpg";
+                    pic.ImageLocation = @"filmResim/" + dt.Rows[w][1].ToString() + ".jpg";
                     pic.BorderStyle = BorderStyle.FixedSingle;
                     pic.SizeMode = PictureBoxSizeMode.StretchImage;
                     pic.BackColor = Color.FromArgb(100, Color.Red);
@@ -624,11 +624,11 @@ namespace TY_MovieProject
                     // The poster folder depends on the current mode. Resetting ImageLocation
                     // reloads the unmodified file and wipes out the overlay drawn in
                     // dinamikUstune.
-                    pic.ImageLocation = @"diziResim\" + pic.Name + ".jpg";
+                    pic.ImageLocation = @"diziResim/" + pic.Name + ".jpg";
                 }
                 else if (gecerliDurum == "film")
                 {
-                    pic.ImageLocation = @"filmResim\" + pic.Name + ".jpg";
+                    pic.ImageLocation = @"filmResim/" + pic.Name + ".jpg";
                 }
                 try
                 {

@@ -102,7 +102,7 @@ namespace TY_MovieProject
             // The poster is saved as <IMDb ID>.jpg in diziResim, relative to the working
             // directory. It is downloaded only after the row is inserted, so the row exists even
             // if the download fails.
-            File.WriteAllBytes("diziResim\\" + txt_IMDBLink.Text + ".jpg", imageData);
+            File.WriteAllBytes("diziResim/" + txt_IMDBLink.Text + ".jpg", imageData);
             // Season tables are built last, after the main row and the poster, and this still uses
             // txt_filmIsmi and txt_IMDBLink. The caller must not clear the fields before this
             // returns.
@@ -232,7 +232,7 @@ namespace TY_MovieProject
             }
             // The poster is written only after the insert has run, so a failed download leaves the
             // film row without its local image.
-            File.WriteAllBytes("filmResim\\" + txt_IMDBLink.Text + ".jpg", imageData);
+            File.WriteAllBytes("filmResim/" + txt_IMDBLink.Text + ".jpg", imageData);
             baglanti.Close();
         }
 
@@ -620,13 +620,13 @@ namespace TY_MovieProject
                 }
                 else if (cmb_siralama.SelectedIndex == 7)
                 {
-                    siralamametni = "diziAd ASC";
+                    dizisiralamametni = "diziAd ASC";
                     dizikosul = " diziIzlenmeDurumu=0 AND ";
                     DiziOlustur();
                 }
                 else if (cmb_siralama.SelectedIndex == 8)
                 {
-                    siralamametni = "diziAd ASC";
+                    dizisiralamametni = "diziAd ASC";
                     dizikosul = " diziIzlenmeDurumu=1 AND ";
                     DiziOlustur();
                 }

@@ -74,7 +74,7 @@ namespace TY_MovieProject
                     filmsergile.AutoSize = false;
                     filmsergile.Dock = DockStyle.None;
                     filmsergile.Size = new System.Drawing.Size(132, 194);
-                    filmsergile.ImageLocation = @"diziResim\" + dt.Rows[i][1].ToString() + ".jpg";
+                    filmsergile.ImageLocation = @"diziResim/" + dt.Rows[i][1].ToString() + ".jpg";
                     ipucu.SetToolTip(filmsergile, dt.Rows[i][2].ToString() + " (" + dt.Rows[i][4].ToString() + ")");
                     filmsergile.BorderStyle = BorderStyle.FixedSingle;
                     filmsergile.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -208,7 +208,7 @@ namespace TY_MovieProject
 
             // Row 0 is read without a check, so imdbKodu must match a row in filmler. With no
             // match, this line throws.
-            pic_Sergile.ImageLocation = @"filmResim\" + dt.Rows[0][1].ToString() + ".jpg";
+            pic_Sergile.ImageLocation = @"filmResim/" + dt.Rows[0][1].ToString() + ".jpg";
             lbl_filmAdi.Text = dt.Rows[0][2].ToString();
             lbl_yapimYili.Text = dt.Rows[0][3].ToString();
             lbl_imdbPuan.Text = dt.Rows[0][9].ToString();
@@ -608,7 +608,7 @@ namespace TY_MovieProject
                 cmb_sezonSec.Items.Add(i.ToString());
             }
 
-            pic_Sergile.ImageLocation = @"diziResim\" + dt.Rows[0][1].ToString() + ".jpg";
+            pic_Sergile.ImageLocation = @"diziResim/" + dt.Rows[0][1].ToString() + ".jpg";
             lbl_filmAdi.Text = dt.Rows[0][2].ToString();
             lbl_yapimYili.Text = dt.Rows[0][4].ToString();
             lbl_imdbPuan.Text = dt.Rows[0][6].ToString();

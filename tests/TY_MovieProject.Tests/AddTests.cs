@@ -21,21 +21,6 @@ namespace TY_MovieProject.Tests
             return ana.Get<DataGridView>("dg_arama").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
         }
 
-        /// <summary>Waits until the picture's asynchronous load has finished with a new image.</summary>
-        internal static void WaitForImage(PictureBox picture, System.Drawing.Image before = null)
-        {
-            var download = typeof(PictureBox).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .FirstOrDefault(f => f.FieldType == typeof(System.Net.WebClient));
-            for (int i = 0; i < 100; i++)
-            {
-                var client = download == null ? null : (System.Net.WebClient)download.GetValue(picture);
-                if (picture.Image != null && picture.Image != before && (client == null || !client.IsBusy))
-                    return;
-                System.Threading.Thread.Sleep(50);
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void LookingUpATitleListsMatchesAndFillsTheFirst()
         {
@@ -53,7 +38,7 @@ namespace TY_MovieProject.Tests
                 Assert.Equal("Crime, Drama", ana.Get<Label>("lbl_filmTur").Text);
                 var poster = ana.Get<PictureBox>("pic_FilmResim");
                 Assert.Equal("http://img.omdbapi.com/tt0068646.jpg", poster.ImageLocation);
-                WaitForImage(poster);
+                Ui.WaitForImage(poster);
                 Assert.Equal(444, poster.Image.Height);
 
                 // Two letters send nothing: the grid keeps the previous results.
@@ -73,18 +58,18 @@ namespace TY_MovieProject.Tests
                 Search(ana, "star");
                 Assert.Equal(10, Results(ana).Length);
                 var poster = ana.Get<PictureBox>("pic_FilmResim");
-                WaitForImage(poster);
+                Ui.WaitForImage(poster);
                 var before = poster.Image;
                 ana.Get<Button>("btn_sayfaIleri").PerformClick();
                 Assert.Equal(new[] { "Star Trek Into Darkness", "Star Trek Beyond", "A Star Is Born" }, Results(ana));
                 Assert.True(ana.Get<Button>("btn_sayfaGeri").Enabled);
                 Assert.Equal("tt1408101", ana.Get<TextBox>("txt_IMDBLink").Text);
 
-                WaitForImage(poster, before);
+                Ui.WaitForImage(poster, before);
                 Ui.Raise(ana.Get<DataGridView>("dg_arama"), "OnCellClick", new DataGridViewCellEventArgs(0, 2));
                 Assert.Equal("A Star Is Born", ana.Get<TextBox>("txt_filmIsmi").Text);
                 Assert.Equal("136 min", ana.Get<string>("filmSuresi"));
-                WaitForImage(poster, poster.Image);
+                Ui.WaitForImage(poster, poster.Image);
 
                 ana.Get<Button>("btn_sayfaGeri").PerformClick();
                 Assert.Equal(10, Results(ana).Length);
@@ -114,7 +99,7 @@ namespace TY_MovieProject.Tests
                 Assert.Equal("Ocean's Eleven|2001|Crime, Thriller|George Clooney, Brad Pitt, Julia Roberts|Steven Soderbergh|Ted Griffin|7.7|8.5|Güzel|1|116 min|http://img.omdbapi.com/tt0240772.jpg",
                     ws.MovieValue("SELECT filmAdi||'|'||filmYili||'|'||filmTur||'|'||filmOyuncular||'|'||filmYonetmen||'|'||filmSenarist||'|'||filmImdbPuan||'|'||filmPuanim||'|'||filmYorumum||'|'||filmIzlenmeDurumu||'|'||filminSuresi||'|'||filmPoster FROM filmler"));
                 Assert.NotNull(ws.MovieValue("SELECT filmIzlenmeTarihi FROM filmler"));
-                Assert.True(File.Exists("filmResim\\tt0240772.jpg"));
+                Assert.True(File.Exists("filmResim/tt0240772.jpg"));
                 Assert.Equal("", ana.Get<TextBox>("txt_IMDBLink").Text);
 
                 // The same id again: the code's warning, and nothing more is added.
@@ -147,7 +132,7 @@ namespace TY_MovieProject.Tests
                 Assert.Equal(3L, ws.SeriesValue("SELECT COUNT(*) FROM 'BreakingBad_1_sezon'"));
                 Assert.Equal("Grilled|2009-03-15|0", ws.SeriesValue("SELECT diziBolumIsim||'|'||diziYayinTarihi||'|'||diziBolumIzlenme FROM 'BreakingBad_2_sezon' WHERE diziBolumNumara='2'"));
                 Assert.Equal(2L, ws.SeriesValue("SELECT COUNT(*) FROM 'BreakingBad_3_sezon'"));
-                Assert.True(File.Exists("diziResim\\tt0903747.jpg"));
+                Assert.True(File.Exists("diziResim/tt0903747.jpg"));
                 Assert.False(ana.Get<ProgressBar>("progressBar2").Visible);
                 Assert.True(ana.Enabled);
             }

@@ -25,6 +25,8 @@ namespace TY_MovieProject.Tests
         {
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "kayitlar");
             Directory.CreateDirectory(Path.Combine(Folder, "kayitlar"));
+            Directory.CreateDirectory(Path.Combine(Folder, "filmResim"));
+            Directory.CreateDirectory(Path.Combine(Folder, "diziResim"));
             foreach (string file in Directory.GetFiles(source, "*.s3db"))
                 File.Copy(file, Path.Combine(Folder, "kayitlar", Path.GetFileName(file)));
             Directory.SetCurrentDirectory(Folder);
@@ -43,6 +45,27 @@ namespace TY_MovieProject.Tests
         {
             Movies("INSERT INTO filmler (imdbIDs,filmAdi,filmYili,filmKonusu,filmPoster,filmTur,filmOyuncular,filmYonetmen,filmImdbPuan,filmPuanim,filmSenarist,filmIzlenmeDurumu,filmYorumum,filminSuresi,filmIzlenmeTarihi,filmEklenmeTarihi) VALUES (@p0,@p1,@p2,'Plot of ' || @p1,'',@p3,@p4,@p5,@p6,@p7,'A Writer',@p8,'',  '120 min',CASE WHEN @p8='1' THEN @p9 END,@p9)",
                 id, title, year, genre, actors, director, imdb, mine, watched, DateTime.Parse(added));
+        }
+
+        /// <summary>Adds a series row and its season tables as the add job makes them.</summary>
+        public void AddSeries(string id, string title, string year, string genre, string actors, int seasons, string watched, string imdb = "8.0")
+        {
+            Series("INSERT INTO diziler (diziImdbID,diziAd,diziPoster,diziYil,diziTur,diziImdbPuan,diziOyuncular,diziYonetmen,diziSenarist,diziPuanim,diziYorumum,diziSezonSayisi,diziEklenmeTarihi,diziKonu,diziIzlenmeDurumu) VALUES (@p0,@p1,'',@p2,@p3,@p4,@p5,'N/A','A Writer','','',@p6,'01.01.2020 10:00:00','Plot of ' || @p1,@p7)",
+                id, title, year, genre, imdb, actors, seasons.ToString(), watched);
+            for (int i = 1; i <= seasons; i++)
+            {
+                string table = "'" + title.Replace(" ", "").Replace("'", "''") + "_" + i + "_sezon'";
+                Series("CREATE TABLE " + table + "(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))");
+                for (int e = 1; e <= 3; e++)
+                    Series("INSERT INTO " + table + " (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme) VALUES (@p0,@p1,@p2,'8.1',@p3,@p4)",
+                        id + "s" + i + "e" + e, e.ToString(), "Episode " + i + "." + e, "2010-0" + i + "-1" + e, e == 1 ? "1" : "0");
+            }
+        }
+
+        /// <summary>Writes a poster file the way the add job names it.</summary>
+        public void Poster(string folder, string id, string title)
+        {
+            File.WriteAllBytes(folder + "/" + id + ".jpg", OmdbStandIn.OmdbServer.Picture(title, 300, 444));
         }
 
         private static SQLiteCommand Command(SQLiteConnection connection, string sql, object[] values)
@@ -128,7 +151,7 @@ namespace TY_MovieProject.Tests
         {
             var args = new KeyPressEventArgs(key);
             Raise(control, "OnKeyPress", args);
-            if (!args.Handled && control is TextBox box && !char.IsControl(key))
+            if (!args.Handled && control is TextBox box && !char.IsControl(key) && box.TextLength < box.MaxLength)
             {
                 box.SelectedText = key.ToString();
             }
@@ -138,6 +161,21 @@ namespace TY_MovieProject.Tests
         {
             Raise(control, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Raise(control, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>Waits until the picture's asynchronous load has finished with a new image.</summary>
+        public static void WaitForImage(PictureBox picture, System.Drawing.Image before = null)
+        {
+            var download = typeof(PictureBox).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .FirstOrDefault(f => f.FieldType == typeof(System.Net.WebClient));
+            for (int i = 0; i < 100; i++)
+            {
+                var client = download == null ? null : (System.Net.WebClient)download.GetValue(picture);
+                if (picture.Image != null && picture.Image != before && (client == null || !client.IsBusy))
+                    return;
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
         }
 
         public static PictureBox[] Tiles(this Ana ana)
