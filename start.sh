@@ -11,6 +11,8 @@ dotnet build "$here/stubs/OmdbStandIn/OmdbStandIn.csproj" -nologo -v q
 coproc STANDIN { mono "$here/stubs/OmdbStandIn/bin/Debug/net48/OmdbStandIn.exe" 0; }
 read -r port <&"${STANDIN[0]}"
 export http_proxy="http://127.0.0.1:$port"
+# Plain stand-ins for the Windows programs the code starts by name (explorer.exe, firefox.exe).
+export PATH="$here/stubs/bin:$PATH"
 cd "$out"
 # Debian's libgdiplus needs this to measure the program's private fonts (stubs/win32/fontmapfix.c).
 export LD_PRELOAD="$out/libfontmapfix.so"
