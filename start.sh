@@ -7,6 +7,10 @@ here=$(cd "$(dirname "$0")" && pwd)
 out="$here/src/bin/Debug/net48"
 dotnet build "$here/src/TY_MovieProject.csproj" -nologo -v q
 dotnet build "$here/stubs/OmdbStandIn/OmdbStandIn.csproj" -nologo -v q
+# Mono trusts the stand-in's test authority for this run only: a certificate store in a
+# temporary folder.
+export XDG_CONFIG_HOME="$(mktemp -d)"
+cert-sync --user --quiet "$here/stubs/OmdbStandIn/certs/ca.pem" > /dev/null
 # The stand-in picks a free port, prints it, and serves until its standard input closes.
 coproc STANDIN { mono "$here/stubs/OmdbStandIn/bin/Debug/net48/OmdbStandIn.exe" 0; }
 read -r port <&"${STANDIN[0]}"

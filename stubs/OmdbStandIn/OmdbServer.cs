@@ -1,11 +1,16 @@
 // Part of the OMDb stand-in: an HTTP proxy on 127.0.0.1 that answers OMDb's own URLs
-// (www.omdbapi.com) and the poster URLs it hands out (img.omdbapi.com), and refuses the rest.
+// (www.omdbapi.com), the image URLs it hands out (img.omdbapi.com) and, through CONNECT with a
+// certificate of the test authority in certs/, the Google image search (www.googleapis.com). It
+// refuses the rest.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -15,7 +20,10 @@ namespace OmdbStandIn
     public class OmdbServer : IDisposable
     {
         public const string ApiHost = "www.omdbapi.com";
+        public const string SearchHost = "www.googleapis.com";
         private readonly Catalog catalog;
+        private readonly X509Certificate2 searchCertificate = new X509Certificate2(
+            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "certs", "googleapis.pfx"), "");
         private TcpListener listener;
 
         public OmdbServer(Catalog catalog)
@@ -64,7 +72,23 @@ namespace OmdbStandIn
                         return;
                     if (request[0] == "CONNECT")
                     {
-                        Send(stream, 405, "text/plain", Encoding.UTF8.GetBytes("CONNECT is not served here"));
+                        if (request[1] != SearchHost + ":443")
+                        {
+                            Send(stream, 403, "text/plain", Encoding.UTF8.GetBytes("CONNECT is served for " + SearchHost + " only"));
+                            return;
+                        }
+                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        stream.Write(established, 0, established.Length);
+                        using (var tls = new SslStream(stream))
+                        {
+                            tls.AuthenticateAsServer(searchCertificate, false, SslProtocols.Tls12, false);
+                            string[] inner = ReadHead(tls).Split(' ');
+                            Uri searchUrl;
+                            if (inner.Length > 1 && inner[0] == "GET" && Uri.TryCreate("https://" + SearchHost + inner[1], UriKind.Absolute, out searchUrl))
+                                Send(tls, 200, "application/json; charset=UTF-8", Encoding.UTF8.GetBytes(ImageSearch(HttpUtility.ParseQueryString(searchUrl.Query)["q"] ?? "")));
+                            else
+                                Send(tls, 400, "text/plain", Encoding.UTF8.GetBytes("only GET"));
+                        }
                         return;
                     }
                     Uri url;
@@ -79,6 +103,10 @@ namespace OmdbStandIn
                 {
                     // The client went away.
                 }
+                catch (AuthenticationException)
+                {
+                    // The client did not trust the test authority.
+                }
             }
         }
 
@@ -87,6 +115,11 @@ namespace OmdbStandIn
             if (url.Host == ApiHost)
             {
                 Send(stream, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(catalog.Answer(HttpUtility.ParseQueryString(url.Query))));
+            }
+            else if (url.Host == Catalog.PosterHost && url.AbsolutePath.StartsWith(BackdropPath) && url.AbsolutePath.EndsWith(".jpg"))
+            {
+                string name = url.AbsolutePath.Substring(BackdropPath.Length);
+                Send(stream, 200, "image/jpeg", Picture(Uri.UnescapeDataString(name.Substring(0, name.Length - 4)), 640, 360));
             }
             else if (url.Host == Catalog.PosterHost && url.AbsolutePath.EndsWith(".jpg"))
             {
@@ -100,6 +133,22 @@ namespace OmdbStandIn
             {
                 Send(stream, 502, "text/plain", Encoding.UTF8.GetBytes("host not served by the stand-in: " + url.Host));
             }
+        }
+
+        private const string BackdropPath = "/backdrop/";
+
+        /// <summary>
+        /// The image search's JSON for a query: one result whose link is an image made for the
+        /// query text, laid out as the service lays it out (the link, then the display link).
+        /// </summary>
+        private static string ImageSearch(string query)
+        {
+            string text = query.Trim();
+            string link = "http://" + Catalog.PosterHost + BackdropPath + Uri.EscapeDataString(text) + ".jpg";
+            string quoted = "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+            return "{\n \"kind\": \"customsearch#search\",\n \"queries\": {\n  \"request\": [\n   {\n    \"searchTerms\": " + quoted +
+                "\n   }\n  ]\n },\n \"items\": [\n  {\n   \"kind\": \"customsearch#result\",\n   \"title\": " + quoted +
+                ",\n   \"link\": \"" + link + "\",\n   \"displayLink\": \"" + Catalog.PosterHost + "\",\n   \"mime\": \"image/jpeg\"\n  }\n ]\n}\n";
         }
 
         /// <summary>A plain JPEG with the title written on a colour taken from the title.</summary>
