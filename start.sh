@@ -16,7 +16,7 @@ coproc STANDIN { mono "$here/stubs/OmdbStandIn/bin/Debug/net48/OmdbStandIn.exe" 
 read -r port <&"${STANDIN[0]}"
 export http_proxy="http://127.0.0.1:$port"
 # Plain stand-ins for the Windows programs the code starts by name (explorer.exe, firefox.exe).
-export PATH="$here/stubs/bin:$PATH"
+export PATH="$here/stubs/shell:$PATH"
 cd "$out"
 # Debian's libgdiplus needs this to measure the program's private fonts (stubs/win32/fontmapfix.c).
 export LD_PRELOAD="$out/libfontmapfix.so"

@@ -161,7 +161,7 @@ namespace TY_MovieProject.Tests
         [Fact]
         public void ShellProgramsAreStartedByName()
         {
-            string standIns = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "bin"));
+            string standIns = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "shell"));
             string path = Environment.GetEnvironmentVariable("PATH");
             using (var ws = new Workspace())
             {
@@ -172,6 +172,7 @@ namespace TY_MovieProject.Tests
                 {
                     ws.AddSeries("tt0000010", "Zeta Show", "2010–2012", "Drama", "Ann Actor", 1, "0");
                     using (var ana = Ui.Open())
+                    using (var messages = Ui.Answer(DialogResult.OK))
                     {
                         ana.Get<Button>("btn_diziListele").PerformClick();
                         Ui.LeftClick(ana.Tiles().Single());
@@ -184,6 +185,7 @@ namespace TY_MovieProject.Tests
                             Thread.Sleep(50);
                         Assert.Equal(new[] { "explorer.exe /select, diziResim\\tt0000010.jpg", "firefox.exe http://dizilab.net/zeta-show/sezon-1/bolum-2" },
                             File.ReadAllLines(log).OrderBy(l => l));
+                        Assert.Empty(messages.Texts);
                     }
                 }
                 finally
