@@ -119,11 +119,6 @@ namespace TY_MovieProject.Tests
             return (T)typeof(Ana).GetField(field, All).GetValue(ana);
         }
 
-        public static void Set(this Ana ana, string field, object value)
-        {
-            typeof(Ana).GetField(field, All).SetValue(ana, value);
-        }
-
         public static object Call(this Ana ana, string method, params object[] args)
         {
             return typeof(Ana).GetMethod(method, All).Invoke(ana, args);
@@ -157,12 +152,6 @@ namespace TY_MovieProject.Tests
             }
         }
 
-        public static void Enter(Control control)
-        {
-            Raise(control, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-            Raise(control, "OnKeyPress", new KeyPressEventArgs('\r'));
-        }
-
         /// <summary>Waits until the picture's asynchronous load has finished with a new image.</summary>
         public static void WaitForImage(PictureBox picture, System.Drawing.Image before = null)
         {
@@ -181,11 +170,6 @@ namespace TY_MovieProject.Tests
         public static PictureBox[] Tiles(this Ana ana)
         {
             return ana.Get<Panel>("panel_Ana").Controls.OfType<PictureBox>().ToArray();
-        }
-
-        public static string[] Labels(this Ana ana, string panel)
-        {
-            return ana.Get<Panel>(panel).Controls.OfType<Label>().Select(l => l.Text).ToArray();
         }
 
         /// <summary>
