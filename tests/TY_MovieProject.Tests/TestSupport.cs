@@ -43,7 +43,7 @@ namespace TY_MovieProject.Tests
         /// <summary>Adds a film row as the add job writes it.</summary>
         public void AddFilm(string id, string title, string year, string genre, string actors, string director, string imdb, string mine, string watched, string added)
         {
-            Movies("INSERT INTO filmler (imdbIDs,filmAdi,filmYili,filmKonusu,filmPoster,filmTur,filmOyuncular,filmYonetmen,filmImdbPuan,filmPuanim,filmSenarist,filmIzlenmeDurumu,filmYorumum,filminSuresi,filmIzlenmeTarihi,filmEklenmeTarihi) VALUES (@p0,@p1,@p2,'Plot of ' || @p1,'',@p3,@p4,@p5,@p6,@p7,'A Writer',@p8,'',  '120 min',CASE WHEN @p8='1' THEN @p9 END,@p9)",
+            Movies("INSERT INTO filmler (imdbIDs,filmAdi,filmYili,filmKonusu,filmPoster,filmTur,filmOyuncular,filmYonetmen,filmImdbPuan,filmPuanim,filmSenarist,filmIzlenmeDurumu,filmYorumum,filminSuresi,filmIzlenmeTarihi,filmEklenmeTarihi) VALUES (@p0,@p1,@p2,'Plot of ' || @p1,'',@p3,@p4,@p5,@p6,@p7,'A Writer',@p8,'','120 min',CASE WHEN @p8='1' THEN @p9 END,@p9)",
                 id, title, year, genre, actors, director, imdb, mine, watched, DateTime.Parse(added));
         }
 
