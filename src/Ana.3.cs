@@ -41,12 +41,12 @@ namespace TY_MovieProject
                                 string[] mkvList = Directory.GetFiles(lbl_IzlemeKlasor2.Text.Replace("\\", "/") + "/" + fname, "*.mkv", SearchOption.AllDirectories);
                                 foreach (string mk in mkvList)
                                 {
-                                    System.Diagnostics.Process.Start(lbl_IzlemeKlasor2.Text.Replace("\\", "/") + "/" + fname + "/" + System.IO.Path.GetFileName(mk));
+                                    System.Diagnostics.Process.Start(mk);
                                 }
                                 string[] mp4list = Directory.GetFiles(lbl_IzlemeKlasor2.Text.Replace("\\", "/") + "/" + fname, "*.mp4", SearchOption.AllDirectories);
                                 foreach (string mp4 in mp4list)
                                 {
-                                    System.Diagnostics.Process.Start(lbl_IzlemeKlasor2.Text.Replace("\\", "/") + "/" + fname + "/" + System.IO.Path.GetFileName(mp4));
+                                    System.Diagnostics.Process.Start(mp4);
                                 }
                             }
                             catch (Exception)
@@ -117,12 +117,12 @@ namespace TY_MovieProject
                                 string[] mkvList = Directory.GetFiles(lbl_IzlemeKlasor.Text.Replace("\\", "/") + "/" + fname, "*.mkv", SearchOption.AllDirectories);
                                 foreach (string mk in mkvList)
                                 {
-                                    System.Diagnostics.Process.Start(lbl_IzlemeKlasor.Text.Replace("\\", "/") + "/" + fname + "/" + System.IO.Path.GetFileName(mk));
+                                    System.Diagnostics.Process.Start(mk);
                                 }
                                 string[] mp4list = Directory.GetFiles(lbl_IzlemeKlasor.Text.Replace("\\", "/") + "/" + fname, "*.mp4", SearchOption.AllDirectories);
                                 foreach (string mp4 in mp4list)
                                 {
-                                    System.Diagnostics.Process.Start(lbl_IzlemeKlasor.Text.Replace("\\", "/") + "/" + fname + "/" + System.IO.Path.GetFileName(mp4));
+                                    System.Diagnostics.Process.Start(mp4);
                                 }
                             }
                             catch (Exception)
@@ -135,16 +135,14 @@ namespace TY_MovieProject
                     }
                     catch (Exception)
                     {
-                        // Breaking here stops the loop, so filmBul runs from this catch. bulundu
-                        // stays false, so filmBul runs once more below.
-                        filmBul();
+                        // Breaking here stops the loop. bulundu stays false, so filmBul runs
+                        // once below.
                         break;
                     }
                 }
             }
             catch (Exception)
             {
-                filmBul();
             }
 
             if (!bulundu)

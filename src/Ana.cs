@@ -469,6 +469,7 @@ namespace TY_MovieProject
                     // The 132x194 tile size must stay in step with the grid steps below: 140
                     // horizontally and 200 vertically, which leaves 8 px and 6 px gaps.
                     pic.Size = new System.Drawing.Size(132, 194); //ALTTAKİ İŞLEM İLE UYUMLU OLMALI
+                    pic.WaitOnLoad = System.IO.File.Exists(@"filmResim/" + dt.Rows[w][1].ToString() + ".jpg");
                     pic.ImageLocation = @"filmResim/" + dt.Rows[w][1].ToString() + ".jpg";
                     pic.BorderStyle = BorderStyle.FixedSingle;
                     pic.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -74,6 +74,7 @@ namespace TY_MovieProject
                     filmsergile.AutoSize = false;
                     filmsergile.Dock = DockStyle.None;
                     filmsergile.Size = new System.Drawing.Size(132, 194);
+                    filmsergile.WaitOnLoad = File.Exists(@"diziResim/" + dt.Rows[i][1].ToString() + ".jpg");
                     filmsergile.ImageLocation = @"diziResim/" + dt.Rows[i][1].ToString() + ".jpg";
                     ipucu.SetToolTip(filmsergile, dt.Rows[i][2].ToString() + " (" + dt.Rows[i][4].ToString() + ")");
                     filmsergile.BorderStyle = BorderStyle.FixedSingle;

@@ -63,8 +63,10 @@ namespace TY_MovieProject.Tests
                 Assert.All(tile.Controls.OfType<Label>(), l => Assert.True(l.Visible));
                 Assert.Equal(new[] { "Beta Film", "6.0", "8.5" }, tile.Controls.OfType<Label>().OrderBy(l => l.Left).Select(l => l.Text));
                 Assert.True(((Bitmap)tile.Image).GetPixel(150, 200).GetBrightness() < before.GetBrightness());
-                Ui.Raise(tile, "OnMouseLeave", EventArgs.Empty);
-                Ui.WaitForImage(tile, tile.Image);
+                // Leaving and coming back before the message loop runs: the poster reloads at once each time.
+                ana.Call("dinamikDisina", tile, EventArgs.Empty);
+                ana.Call("dinamikUstune", tile, EventArgs.Empty);
+                ana.Call("dinamikDisina", tile, EventArgs.Empty);
                 Assert.All(tile.Controls.OfType<Label>(), l => Assert.False(l.Visible));
                 Assert.Equal(before.GetBrightness(), ((Bitmap)tile.Image).GetPixel(150, 200).GetBrightness(), 1);
 
@@ -87,6 +89,13 @@ namespace TY_MovieProject.Tests
                 // The series view starts on its own choice (7, unwatched first).
                 Assert.Equal(7, ana.Get<ComboBox>("cmb_siralama").SelectedIndex);
                 Assert.Equal(new[] { "Zeta Show" }, Titles(ana));
+                PictureBox show = Tile(ana, "tt0000010");
+                ana.Call("dinamikUstune", show, EventArgs.Empty);
+                ana.Call("dinamikDisina", show, EventArgs.Empty);
+                ana.Call("dinamikUstune", show, EventArgs.Empty);
+                ana.Call("dinamikDisina", show, EventArgs.Empty);
+                using (var poster = new Bitmap("diziResim/tt0000010.jpg"))
+                    Assert.Equal(poster.GetPixel(66, 97).GetBrightness(), ((Bitmap)show.Image).GetPixel(66, 97).GetBrightness(), 1);
                 Sort(ana, 0);
                 Assert.Equal(new[] { "Eta Show", "Zeta Show" }, Titles(ana));
                 ana.Get<Button>("btn_AcGoruntule").PerformClick();

@@ -95,6 +95,7 @@ namespace TY_MovieProject.Tests
                 Ui.Click(ana.Get<Label>("label13"));
                 Form[] open = Application.OpenForms.Cast<Form>().ToArray();
                 Assert.Contains(open, f => f is Hakkinda && f.Visible);
+                Assert.Equal("Sürüm 1.0.0", open.OfType<Hakkinda>().Single().Controls.Find("lbl_Surum", true).Single().Text);
                 Assert.Contains(open, f => f is HataBildirim && f.Visible);
                 foreach (Form f in open.Where(f => f != ana))
                     f.Close();
@@ -117,6 +118,13 @@ namespace TY_MovieProject.Tests
                     {
                         ana.Get<Button>("btn_Izle").PerformClick();
                         Assert.Equal("Film izleme klasörlerinde bulunamadı !\nAratmak ister misiniz ?", answer.Text);
+
+                        // Folder 1 unset: the second folder is searched once, so the question comes once.
+                        ana.Get<Label>("lbl_IzlemeKlasor").Text = "";
+                        int unset = answer.Texts.Count;
+                        ana.Get<Button>("btn_Izle").PerformClick();
+                        Assert.Equal(unset + 1, answer.Texts.Count);
+                        ana.Get<Label>("lbl_IzlemeKlasor").Text = first;
 
                         // Found in the second folder under the plain title: nothing is asked.
                         Directory.CreateDirectory(Path.Combine(second, "Ocean's Eleven (2001)"));
