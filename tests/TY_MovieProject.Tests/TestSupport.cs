@@ -131,8 +131,32 @@ namespace TY_MovieProject.Tests
             for (Type t = control.GetType(); method == null && t != null; t = t.BaseType)
                 method = t.GetMethod(onMethod, All | BindingFlags.DeclaredOnly, null, new[] { args.GetType() }, null)
                     ?? t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(m => m.Name == onMethod && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(args));
+            Form form = (control as Control)?.FindForm();
+            Settle(form);
             method.Invoke(control, new object[] { args });
             Application.DoEvents();
+            Settle(form);
+        }
+
+        private static readonly FieldInfo Download = typeof(PictureBox).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+            .FirstOrDefault(f => f.FieldType == typeof(WebClient));
+
+        /// <summary>
+        /// Lets the form's running picture loads end, as a person's pace would: Mono's PictureBox
+        /// throws when ImageLocation is set again while its last load still runs.
+        /// </summary>
+        private static void Settle(Control parent)
+        {
+            for (int i = 0; parent != null && i < 100 && Loading(parent); i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+            }
+        }
+
+        private static bool Loading(Control parent)
+        {
+            return parent.Controls.Cast<Control>().Any(c => (c is PictureBox p && Download != null && ((WebClient)Download.GetValue(p))?.IsBusy == true) || Loading(c));
         }
 
         public static void Click(object control) { Raise(control, "OnClick", EventArgs.Empty); }
@@ -155,11 +179,9 @@ namespace TY_MovieProject.Tests
         /// <summary>Waits until the picture's asynchronous load has finished with a new image.</summary>
         public static void WaitForImage(PictureBox picture, System.Drawing.Image before = null)
         {
-            var download = typeof(PictureBox).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .FirstOrDefault(f => f.FieldType == typeof(System.Net.WebClient));
             for (int i = 0; i < 100; i++)
             {
-                var client = download == null ? null : (System.Net.WebClient)download.GetValue(picture);
+                var client = Download == null ? null : (WebClient)Download.GetValue(picture);
                 if (picture.Image != null && picture.Image != before && (client == null || !client.IsBusy))
                     return;
                 System.Threading.Thread.Sleep(50);
