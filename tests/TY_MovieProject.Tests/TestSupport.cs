@@ -156,7 +156,12 @@ namespace TY_MovieProject.Tests
 
         private static bool Loading(Control parent)
         {
-            return parent.Controls.Cast<Control>().Any(c => (c is PictureBox p && Download != null && ((WebClient)Download.GetValue(p))?.IsBusy == true) || Loading(c));
+            return parent.Controls.Cast<Control>().Any(c => (c is PictureBox p && Busy(p)) || Loading(c));
+        }
+
+        private static bool Busy(PictureBox picture)
+        {
+            return Download != null && ((WebClient)Download.GetValue(picture))?.IsBusy == true;
         }
 
         public static void Click(object control) { Raise(control, "OnClick", EventArgs.Empty); }
@@ -181,8 +186,7 @@ namespace TY_MovieProject.Tests
         {
             for (int i = 0; i < 100; i++)
             {
-                var client = Download == null ? null : (WebClient)Download.GetValue(picture);
-                if (picture.Image != null && picture.Image != before && (client == null || !client.IsBusy))
+                if (picture.Image != null && picture.Image != before && !Busy(picture))
                     return;
                 System.Threading.Thread.Sleep(50);
                 Application.DoEvents();
