@@ -12,6 +12,7 @@ using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using SharpUpdate;
 using System.Data;
+using System.Linq;
 using TY_MovieProject.Properties;
 
 namespace TY_MovieProject
@@ -255,7 +256,7 @@ namespace TY_MovieProject
                 }
                 catch (Exception)
                 {
-
+                    MessageBox.Show("API'ye erişilemiyor, lütfen daha sonra tekrar deneyin.", "Erişim Hatası !", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // İŞLEMLER BİTTİ FORMU TEKRAR KULLANILABİLİR YAP.
                 this.Enabled = true;
@@ -275,9 +276,9 @@ namespace TY_MovieProject
             SQLiteDataAdapter tadaptor = new SQLiteDataAdapter(tablokomut);
             tablolarim.Clear();
             tadaptor.Fill(tablolarim);
-            // The new episode number is the current row count plus one. With 8 rows it becomes 9,
-            // so after a row in the middle has been deleted, a number can repeat.
-            int sayi = tablolarim.Rows.Count;
+            // The new episode number is the highest stored number plus one, so it stays unique
+            // after a row in the middle has been deleted: with 1, 3 and 4 left it becomes 5.
+            int sayi = tablolarim.Rows.Cast<DataRow>().Select(satir => Convert.ToInt32(satir["diziBolumNumara"])).DefaultIfEmpty(0).Max();
             diziBaglanti.Close();
             DiziBaglantiyiAc();
             SQLiteCommand bolumekle = new SQLiteCommand("INSERT INTO " + SezonTabloAdi(cmb_sezonSec.SelectedItem.ToString()) + " (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme) VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
@@ -305,7 +306,7 @@ namespace TY_MovieProject
                     if (txt_filmIsmi.Text.Length >= 3)
                     {
                         // FİLM ARAMAK İÇİN GEREKİLİ LİNK.
-                        string link = string.Format("http://www.omdbapi.com/?s=" + aranan + "&page=" + gecerliSayfa + "&r=xml&apikey=YOUR_OMDB_API_KEY");
+                        string link = string.Format("http://www.omdbapi.com/?s=" + Uri.EscapeDataString(aranan) + "&page=" + gecerliSayfa + "&r=xml&apikey=YOUR_OMDB_API_KEY");
                         // GİDİP BİLGİLERİ ÇEKMEK İÇİN XMLDOCUMENT NESNESİ.
                         XmlDocument document = new XmlDocument();
                         // İŞ PARÇASI YÜKLE

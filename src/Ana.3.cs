@@ -205,15 +205,24 @@ namespace TY_MovieProject
             System.Data.SQLite.SQLiteDataAdapter fill2 = new System.Data.SQLite.SQLiteDataAdapter(cmd2);
             fill2.Fill(dtabl2);
             baglanti.Close();
-            for (int i = 0; i < dtabl2.Rows.Count; i++)
+            try
             {
-                // The connection is opened and closed once for each row.
-                BaglantiyiAc();
-                SQLiteCommand cmd = new SQLiteCommand("UPDATE filmler SET filmIzlenmeTarihi=@Tarih" +
-                " WHERE ImdbIDs=@Kodum", baglanti);
-                cmd.Parameters.AddWithValue("@Tarih", Convert.ToDateTime(dtabl2.Rows[i][14]));
-                cmd.Parameters.AddWithValue("@Kodum", dtabl2.Rows[i][1] + "");
-                cmd.ExecuteNonQuery();
+                for (int i = 0; i < dtabl2.Rows.Count; i++)
+                {
+                    // The connection is opened and closed once for each row.
+                    BaglantiyiAc();
+                    SQLiteCommand cmd = new SQLiteCommand("UPDATE filmler SET filmIzlenmeTarihi=@Tarih" +
+                    " WHERE ImdbIDs=@Kodum", baglanti);
+                    cmd.Parameters.AddWithValue("@Tarih", Convert.ToDateTime(dtabl2.Rows[i][14]));
+                    cmd.Parameters.AddWithValue("@Kodum", dtabl2.Rows[i][1] + "");
+                    cmd.ExecuteNonQuery();
+                    baglanti.Close();
+                }
+            }
+            finally
+            {
+                // A row that fails to convert or update leaves the connection closed for the
+                // next caller.
                 baglanti.Close();
             }
             MessageBox.Show("Bitti");
@@ -458,10 +467,9 @@ namespace TY_MovieProject
         private void lbl_YedekKlasor_Click(object sender, EventArgs e)
         {
             dosyaSec.Description = "Yedekleme yapılacak klasörü seçin";
-            dosyaSec.ShowDialog();
-            // A cancelled dialog leaves SelectedPath as it was. Only a non-blank path is saved, to
-            // every row of ayarlar.
-            if (dosyaSec.SelectedPath.Trim() != "")
+            // A cancelled dialog leaves SelectedPath as it was, possibly another setting's folder,
+            // so only a confirmed, non-blank path is saved, to every row of ayarlar.
+            if (dosyaSec.ShowDialog() == DialogResult.OK && dosyaSec.SelectedPath.Trim() != "")
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET yedeKlasor=@Yedek", baglanti);
@@ -476,8 +484,7 @@ namespace TY_MovieProject
         private void lbl_IzlemeKlasor_Click(object sender, EventArgs e)
         {
             dosyaSec.Description = "İzleme yapılacak klasörü seçin";
-            dosyaSec.ShowDialog();
-            if (dosyaSec.SelectedPath.Trim() != "")
+            if (dosyaSec.ShowDialog() == DialogResult.OK && dosyaSec.SelectedPath.Trim() != "")
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET izleKlasor=@Yedek", baglanti);
@@ -491,8 +498,7 @@ namespace TY_MovieProject
         private void lbl_IzlemeKlasor2_Click(object sender, EventArgs e)
         {
             dosyaSec.Description = "İzleme yapılacak 2. klasörü seçin";
-            dosyaSec.ShowDialog();
-            if (dosyaSec.SelectedPath.Trim() != "")
+            if (dosyaSec.ShowDialog() == DialogResult.OK && dosyaSec.SelectedPath.Trim() != "")
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET izleKlasor2=@Yedek", baglanti);
@@ -599,46 +605,53 @@ namespace TY_MovieProject
                             // The form is disabled while the new seasons download and are
                             // inserted.
                             this.Enabled = false;
-                            //data girdirir 1dan fazla sezon girdiriliyorsa 
-                            for (int i = cmb_sezonSec.Items.Count + 1; i <= Convert.ToInt32(diziSezonSayisi); i++)
+                            try
                             {
-                                url = string.Format("http://www.omdbapi.com/?i=" + imdbKodu + "&Season="
-                                + i.ToString() + "&r=xml&apikey=YOUR_OMDB_API_KEY");
-                                MessageBox.Show(url);
-
-                                var doc2 = new System.Xml.XmlDocument();
-                                doc2.Load(url);
-
-                                if (doc2.SelectNodes("root/result").Count > 0)
+                                //data girdirir 1dan fazla sezon girdiriliyorsa 
+                                for (int i = cmb_sezonSec.Items.Count + 1; i <= Convert.ToInt32(diziSezonSayisi); i++)
                                 {
-                                    foreach (var node in doc2.SelectNodes("root/result"))
+                                    url = string.Format("http://www.omdbapi.com/?i=" + imdbKodu + "&Season="
+                                    + i.ToString() + "&r=xml&apikey=YOUR_OMDB_API_KEY");
+
+                                    var doc2 = new System.Xml.XmlDocument();
+                                    doc2.Load(url);
+
+                                    if (doc2.SelectNodes("root/result").Count > 0)
                                     {
-                                        var ele = (System.Xml.XmlElement)node;
+                                        foreach (var node in doc2.SelectNodes("root/result"))
+                                        {
+                                            var ele = (System.Xml.XmlElement)node;
 
 
-                                        DiziBaglantiyiAc();
-                                        SQLiteCommand sslq = new SQLiteCommand("INSERT INTO '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
-                                            i.ToString() + "_sezon'" +
-                                        " (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme)" +
-                                        " VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
-                                        sslq.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
-                                        sslq.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
-                                        sslq.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
-                                        sslq.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
-                                        sslq.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
-                                        sslq.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
-                                        sslq.ExecuteNonQuery();
-                                        diziBaglanti.Close();
+                                            DiziBaglantiyiAc();
+                                            SQLiteCommand sslq = new SQLiteCommand("INSERT INTO '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
+                                                i.ToString() + "_sezon'" +
+                                            " (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme)" +
+                                            " VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
+                                            sslq.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
+                                            sslq.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
+                                            sslq.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
+                                            sslq.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
+                                            sslq.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
+                                            sslq.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
+                                            sslq.ExecuteNonQuery();
+                                            diziBaglanti.Close();
+                                        }
+                                        // A season with no results doesn't advance the progress bar.
+                                        progressBar2.Value += 1;
+                                        Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressValue(progressBar2.Value, progressBar2.Maximum);
                                     }
-                                    // A season with no results doesn't advance the progress bar.
-                                    progressBar2.Value += 1;
-                                    Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressValue(progressBar2.Value, progressBar2.Maximum);
                                 }
                             }
-                            this.Enabled = true;
-                            Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressState(Microsoft.WindowsAPICodePack.Taskbar.TaskbarProgressBarState.NoProgress);
-                            progressBar2.Visible = false;
-                            progressBar2.Value = 0;
+                            finally
+                            {
+                                // A failed download still gives the form back before the catch
+                                // below reports it.
+                                this.Enabled = true;
+                                Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressState(Microsoft.WindowsAPICodePack.Taskbar.TaskbarProgressBarState.NoProgress);
+                                progressBar2.Visible = false;
+                                progressBar2.Value = 0;
+                            }
                         }
                         // The series view is reloaded so it shows the new data and season count.
                         DiziGoruntule();
@@ -743,7 +756,7 @@ namespace TY_MovieProject
                     string txttext = txt_editablePuanim.Text.Substring((eskiIndis + 1));
                     if (txt_editablePuanim.SelectionStart > eskiIndis)
                     {
-                        if (txttext.Length > 1)
+                        if (txttext.Length > 0)
                         {
                             e.Handled = true;
                         }

@@ -221,6 +221,12 @@ namespace TY_MovieProject
             {
                 MessageBox.Show("API'ye erişilemiyor !.", "Bağlantı Hatası", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                // An update that throws leaves neither connection open.
+                baglanti.Close();
+                diziBaglanti.Close();
+            }
         }
         private void lbl_filmAdi_MouseEnter(object sender, EventArgs e)
         {
@@ -421,7 +427,7 @@ namespace TY_MovieProject
         {
             // When the list is sorted by index 9, this item clears the rewatch flag and rebuilds
             // the list with Olustur. Otherwise it sets the flag and leaves the list as shown.
-            // Errors are swallowed in both cases.
+            // Either way a failure closes the connection and is reported.
             if (cmb_siralama.SelectedIndex != 9)
             {
                 try
@@ -435,6 +441,8 @@ namespace TY_MovieProject
                 }
                 catch (Exception)
                 {
+                    baglanti.Close();
+                    MessageBox.Show("Tekrar izleme durumu kaydedilemedi !.", "Hata !", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -451,6 +459,8 @@ namespace TY_MovieProject
                 }
                 catch (Exception)
                 {
+                    baglanti.Close();
+                    MessageBox.Show("Tekrar izleme durumu kaydedilemedi !.", "Hata !", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -460,23 +470,32 @@ namespace TY_MovieProject
             // example, 3 seasons give 4.
             if (MessageBox.Show("Yeni sezon eklemek istediğinize emin misiniz ?.", "Yeni Sezon Ekle", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                DiziBaglantiyiAc();
-                SQLiteCommand Database =
-                    new SQLiteCommand("UPDATE diziler SET diziSezonSayisi=@Yedek WHERE diziImdbID=@Kodum", diziBaglanti);
-                // The stored count is updated before the table is created. If CREATE TABLE then
-                // fails, the count already includes the new season.
-                Database.Parameters.AddWithValue("@Yedek", (cmb_sezonSec.Items.Count + 1).ToString());
-                Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                Database.ExecuteNonQuery();
-                diziBaglanti.Close();
-                DiziBaglantiyiAc();
-                // The table name is the title with spaces removed and single quotes doubled,
-                // followed by the season number. For example "Breaking Bad" at season 4 gives
-                // 'BreakingBad_4_sezon'. Two titles that differ only by spaces map to the same
-                // name.
-                SQLiteCommand com = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" + (cmb_sezonSec.Items.Count + 1) + "_sezon'(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))", diziBaglanti);
-                com.ExecuteNonQuery();
-                diziBaglanti.Close();
+                try
+                {
+                    DiziBaglantiyiAc();
+                    // The count update and the new table are one transaction, so if CREATE TABLE
+                    // fails nothing is committed and the count stays as it was.
+                    SQLiteTransaction islem = diziBaglanti.BeginTransaction();
+                    SQLiteCommand Database =
+                        new SQLiteCommand("UPDATE diziler SET diziSezonSayisi=@Yedek WHERE diziImdbID=@Kodum", diziBaglanti);
+                    Database.Parameters.AddWithValue("@Yedek", (cmb_sezonSec.Items.Count + 1).ToString());
+                    Database.Parameters.AddWithValue("@Kodum", imdbKodu);
+                    Database.ExecuteNonQuery();
+                    // The table name is the title with spaces removed and single quotes doubled,
+                    // followed by the season number. For example "Breaking Bad" at season 4 gives
+                    // 'BreakingBad_4_sezon'. Two titles that differ only by spaces map to the same
+                    // name.
+                    SQLiteCommand com = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" + (cmb_sezonSec.Items.Count + 1) + "_sezon'(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))", diziBaglanti);
+                    com.ExecuteNonQuery();
+                    islem.Commit();
+                    diziBaglanti.Close();
+                }
+                catch (Exception)
+                {
+                    // Closing the connection rolls back what was not committed.
+                    diziBaglanti.Close();
+                    MessageBox.Show("Yeni sezon eklenemedi !.", "Hata !", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 // Reloading the view after the insert rebuilds the season list, so it includes the
                 // new season.
                 DiziGoruntule();

@@ -203,8 +203,10 @@ namespace TY_MovieProject
             InitializeComponent();
             updater = new SharpUpdater(this);
             // The string passed to GetImmersiveColorTypeFromName is allocated with
-            // StringToHGlobalUni and is never freed here.
-            uint color = GetImmersiveColorFromColorSetEx((uint)GetImmersiveUserColorSetPreference(false, false), GetImmersiveColorTypeFromName(Marshal.StringToHGlobalUni("ImmersiveStartSelectionBackground")), false, 0);
+            // StringToHGlobalUni and freed once the colour has been read.
+            IntPtr renkAdi = Marshal.StringToHGlobalUni("ImmersiveStartSelectionBackground");
+            uint color = GetImmersiveColorFromColorSetEx((uint)GetImmersiveUserColorSetPreference(false, false), GetImmersiveColorTypeFromName(renkAdi), false, 0);
+            Marshal.FreeHGlobal(renkAdi);
             // The immersive colour comes back packed as 0xAABBGGRR, so red sits in the low byte
             // and blue in bits 16-23. For example 0xFF0078D7 gives A=255, R=0xD7, G=0x78, B=0x00.
             Color c = Color.FromArgb((byte)((0xFF000000 & color) >> 24), (byte)(0x000000FF & color), (byte)((0x0000FF00 & color) >> 8), (byte)((0x00FF0000 & color) >> 16));
@@ -219,9 +221,8 @@ namespace TY_MovieProject
             // GDI text rendering.
             fonts.AddMemoryFont(fontPtr, TY_MovieProject.Properties.Resources.fontEdo.Length);
             AddFontMemResourceEx(fontPtr, (uint)TY_MovieProject.Properties.Resources.fontEdo.Length, IntPtr.Zero, ref dummy);
-            // The buffer is freed right after both registrations. Everything that draws with these
-            // fonts therefore relies on the two calls having taken their own copy of the bytes.
-            Marshal.FreeCoTaskMem(fontPtr);
+            // The buffers are not freed: GDI+ reads a memory font from them whenever it draws with
+            // it, so they are kept for the life of the process.
 
             byte[] fontData2 = TY_MovieProject.Properties.Resources.font55;
             IntPtr fontPtr2 = Marshal.AllocCoTaskMem(fontData2.Length);
@@ -229,7 +230,6 @@ namespace TY_MovieProject
             uint dummy2 = 0u;
             fonts.AddMemoryFont(fontPtr2, TY_MovieProject.Properties.Resources.font55.Length);
             AddFontMemResourceEx(fontPtr2, (uint)TY_MovieProject.Properties.Resources.font55.Length, IntPtr.Zero, ref dummy2);
-            Marshal.FreeCoTaskMem(fontPtr2);
 
             // Families[0] and Families[1] are taken to be the two fonts loaded above. The
             // collection lists families in its own order, not necessarily the order they were
@@ -593,6 +593,7 @@ namespace TY_MovieProject
                 {
                     Pen green = new Pen(Color.FromArgb(220, SystemColors.WindowFrame), img.Width);
                     graphics.DrawLine(green, 150, 500, 150, 0);
+                    green.Dispose();
                     graphics.Save();
                 }
                 pic.Image = img;

@@ -152,43 +152,50 @@ namespace TY_MovieProject
             // The form is disabled during the per-season downloads so the entry fields these
             // queries read cannot change mid-loop. It is enabled again below.
             this.Enabled = false;
-            // This loop runs after all tables exist, so every season number it reaches already has
-            // a table to insert into.
-            for (int i = 1; i <= Convert.ToInt32(diziSezonSayisi); i++)
+            try
             {
-                string adres = string.Format("http://www.omdbapi.com/?i=" + txt_IMDBLink.Text + "&Season=" + i.ToString() + "&r=xml&apikey=YOUR_OMDB_API_KEY");
-                XmlDocument xmlOku = new XmlDocument();
-                xmlOku.XmlResolver = null;
-                xmlOku.Load(adres);
-                // A season with no result nodes ends the whole download. Later season tables then
-                // stay empty, and the progress bar stops short of its maximum.
-                if (xmlOku.SelectNodes("root/result").Count == 0)
+                // This loop runs after all tables exist, so every season number it reaches already has
+                // a table to insert into.
+                for (int i = 1; i <= Convert.ToInt32(diziSezonSayisi); i++)
                 {
-                    break;
-                }
-                foreach (XmlElement item in xmlOku.SelectNodes("root/result"))
-                {
-                    DiziBaglantiyiAc();
-                    SQLiteCommand sezonEkle = new SQLiteCommand("INSERT INTO '" + txt_filmIsmi.Text.Replace(" ", "").Replace("'", "''") + "_" + i.ToString() + "_sezon' (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme) VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
-                    sezonEkle.Parameters.AddWithValue("@bolumID", item.GetAttribute("imdbID") ?? "");
-                    sezonEkle.Parameters.AddWithValue("@bolumNumara", item.GetAttribute("Episode") ?? "");
-                    sezonEkle.Parameters.AddWithValue("@bolumIsim", item.GetAttribute("Title") ?? "");
-                    sezonEkle.Parameters.AddWithValue("@bolumImdbPuan", item.GetAttribute("imdbRating") ?? "");
-                    sezonEkle.Parameters.AddWithValue("@yayinTarih", item.GetAttribute("Released") ?? "");
-                    // New episodes always start as unwatched.
-                    sezonEkle.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
-                    sezonEkle.ExecuteNonQuery();
-                    diziBaglanti.Close();
-                }
-                // The bar advances once per season, matching the Maximum set to the season count.
-                progressBar2.Value += 1;
-                TaskbarManager.Instance.SetProgressValue(progressBar2.Value, progressBar2.Maximum);
+                    string adres = string.Format("http://www.omdbapi.com/?i=" + txt_IMDBLink.Text + "&Season=" + i.ToString() + "&r=xml&apikey=YOUR_OMDB_API_KEY");
+                    XmlDocument xmlOku = new XmlDocument();
+                    xmlOku.XmlResolver = null;
+                    xmlOku.Load(adres);
+                    // A season with no result nodes ends the whole download. Later season tables then
+                    // stay empty, and the progress bar stops short of its maximum.
+                    if (xmlOku.SelectNodes("root/result").Count == 0)
+                    {
+                        break;
+                    }
+                    foreach (XmlElement item in xmlOku.SelectNodes("root/result"))
+                    {
+                        DiziBaglantiyiAc();
+                        SQLiteCommand sezonEkle = new SQLiteCommand("INSERT INTO '" + txt_filmIsmi.Text.Replace(" ", "").Replace("'", "''") + "_" + i.ToString() + "_sezon' (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme) VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
+                        sezonEkle.Parameters.AddWithValue("@bolumID", item.GetAttribute("imdbID") ?? "");
+                        sezonEkle.Parameters.AddWithValue("@bolumNumara", item.GetAttribute("Episode") ?? "");
+                        sezonEkle.Parameters.AddWithValue("@bolumIsim", item.GetAttribute("Title") ?? "");
+                        sezonEkle.Parameters.AddWithValue("@bolumImdbPuan", item.GetAttribute("imdbRating") ?? "");
+                        sezonEkle.Parameters.AddWithValue("@yayinTarih", item.GetAttribute("Released") ?? "");
+                        // New episodes always start as unwatched.
+                        sezonEkle.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
+                        sezonEkle.ExecuteNonQuery();
+                        diziBaglanti.Close();
+                    }
+                    // The bar advances once per season, matching the Maximum set to the season count.
+                    progressBar2.Value += 1;
+                    TaskbarManager.Instance.SetProgressValue(progressBar2.Value, progressBar2.Maximum);
 
+                }
             }
-            this.Enabled = true;
-            TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.NoProgress);
-            progressBar2.Visible = false;
-            progressBar2.Value = 0;
+            finally
+            {
+                // A failed download or insert still gives the form back before the error goes on.
+                this.Enabled = true;
+                TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.NoProgress);
+                progressBar2.Visible = false;
+                progressBar2.Value = 0;
+            }
         }
 
         public void KayitEkle()

@@ -385,7 +385,7 @@ namespace TY_MovieProject
                 // RunWorkerAsync throws if the worker is still busy with the previous title. The
                 // exception is swallowed, so opening a second title quickly keeps the first fetch,
                 // and the backdrop may belong to the earlier title.
-                backgroundWorker1.RunWorkerAsync();  // Start the Background Thread
+                backgroundWorker1.RunWorkerAsync(lbl_filmAdi.Text);  // Start the Background Thread
             }
             catch (Exception) { }
         }
@@ -396,13 +396,14 @@ namespace TY_MovieProject
             {
 
                 //Load content from google Image api
-                string sourcecode = GetSourceCode(@"https://www.googleapis.com/customsearch/v1?key=YOUR_GOOGLE_API_KEY&cx=YOUR_SEARCH_ENGINE_ID&q=" + lbl_filmAdi.Text.Replace(" ", "+") + "&searchType=image&fileType=jpg&imgSize=xlarge&alt=json");
+                string sourcecode = GetSourceCode(@"https://www.googleapis.com/customsearch/v1?key=YOUR_GOOGLE_API_KEY&cx=YOUR_SEARCH_ENGINE_ID&q=" + Uri.EscapeDataString((string)e.Argument) + "&searchType=image&fileType=jpg&imgSize=xlarge&alt=json");
                 // A film adds "+movie" to the query, while a series searches the bare title. The
-                // first request always runs and is simply replaced for films. Spaces become "+" so
-                // the title fits in the query string.
+                // first request always runs and is simply replaced for films. The title comes in
+                // as the worker's argument, read on the UI thread, and is escaped so that it fits
+                // in the query string.
                 if(gecerliDurum == "film")
                 {
-                    sourcecode = GetSourceCode(@"https://www.googleapis.com/customsearch/v1?key=YOUR_GOOGLE_API_KEY&cx=YOUR_SEARCH_ENGINE_ID&q=" + lbl_filmAdi.Text.Replace(" ", "+") + "+movie&searchType=image&fileType=jpg&imgSize=xlarge&alt=json");
+                    sourcecode = GetSourceCode(@"https://www.googleapis.com/customsearch/v1?key=YOUR_GOOGLE_API_KEY&cx=YOUR_SEARCH_ENGINE_ID&q=" + Uri.EscapeDataString((string)e.Argument) + "+movie&searchType=image&fileType=jpg&imgSize=xlarge&alt=json");
                 }
                 //Get the actual image url(FIRST IMAGE) from the above content and fill "goods" variable.
                 int startIndex = sourcecode.IndexOf("link\":");
@@ -778,7 +779,7 @@ namespace TY_MovieProject
 
             try
             {
-                backgroundWorker1.RunWorkerAsync();  // Start the Background Thread
+                backgroundWorker1.RunWorkerAsync(lbl_filmAdi.Text);  // Start the Background Thread
             }
             catch (Exception) { }
 
@@ -856,12 +857,12 @@ namespace TY_MovieProject
                 {
                     // The grid scrolls so the episode before the first unwatched one is at the
                     // top, keeping the last watched episode in view. If the first episode is
-                    // unwatched, nothing scrolls, and the loop keeps looking at later rows.
+                    // unwatched, nothing scrolls. Either way the loop stops at that first one.
                     if(i != 0)
                     {
                         dg_diziSezon.FirstDisplayedCell = dg_diziSezon.Rows[i-1].Cells[0];
-                        break;
                     }
+                    break;
                 }
             }
         }

@@ -121,7 +121,7 @@ namespace TY_MovieProject.Tests
         public void AddingASeriesMakesItsSeasonTables()
         {
             using (var ws = new Workspace())
-            using (new StandIn())
+            using (var standIn = new StandIn())
             using (var ana = Ui.Open())
             {
                 ana.Get<Button>("btn_AcEkle").PerformClick();
@@ -133,6 +133,13 @@ namespace TY_MovieProject.Tests
                 Assert.Equal("Grilled|2009-03-15|0", ws.SeriesValue("SELECT diziBolumIsim||'|'||diziYayinTarihi||'|'||diziBolumIzlenme FROM 'BreakingBad_2_sezon' WHERE diziBolumNumara='2'"));
                 Assert.Equal(2L, ws.SeriesValue("SELECT COUNT(*) FROM 'BreakingBad_3_sezon'"));
                 Assert.True(File.Exists("diziResim/tt0903747.jpg"));
+                Assert.False(ana.Get<ProgressBar>("progressBar2").Visible);
+                Assert.True(ana.Enabled);
+
+                // A season whose download fails leaves the form usable again.
+                Search(ana, "Sherlock");
+                standIn.Fail("Season=1");
+                Assert.ThrowsAny<Exception>(() => ana.Get<Button>("btn_ekle").PerformClick());
                 Assert.False(ana.Get<ProgressBar>("progressBar2").Visible);
                 Assert.True(ana.Enabled);
             }

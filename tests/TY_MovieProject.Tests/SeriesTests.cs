@@ -126,6 +126,10 @@ namespace TY_MovieProject.Tests
                 }
                 Assert.Equal(new[] { "1", "3", "4" }, Rows(ana).Select(r => r.Split('|')[1]));
                 Assert.Equal(3L, ws.SeriesValue("SELECT COUNT(*) FROM 'BreakingBad_1_sezon'"));
+
+                // After a removal the next episode still gets a number of its own.
+                ana.Get<Button>("btn_BolumEkle").PerformClick();
+                Assert.Equal("X|5|5. Bölüm", Rows(ana)[3]);
             }
         }
 
@@ -161,6 +165,21 @@ namespace TY_MovieProject.Tests
                 Assert.Equal(2L, ws.SeriesValue("SELECT COUNT(*) FROM 'BreakingBad_3_sezon'"));
                 Assert.Equal(new object[] { "1", "2", "3" }, ana.Get<ComboBox>("cmb_sezonSec").Items.Cast<object>());
                 Assert.Equal("X|1|Pilot", Rows(ana)[0].Replace("✓", "X"));
+                Assert.True(ana.Enabled);
+            }
+
+            // A new season whose download fails gives the message and leaves the form usable.
+            using (var ws = new Workspace())
+            using (var standIn = new StandIn())
+            using (var ana = OpenSeries(ws, 1))
+            {
+                standIn.Fail("Season=3");
+                using (var answer = Ui.Answer(DialogResult.Yes))
+                {
+                    ana.Get<Button>("btn_sezonGuncelle").PerformClick();
+                    Assert.Equal("Erişim Hatası !", answer.Caption);
+                }
+                Assert.False(ana.Get<ProgressBar>("progressBar2").Visible);
                 Assert.True(ana.Enabled);
             }
         }

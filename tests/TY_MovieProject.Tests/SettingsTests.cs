@@ -41,23 +41,32 @@ namespace TY_MovieProject.Tests
             using (var ws = new Workspace())
             using (var ana = Ui.Open())
             {
+                void Choose(string label, DialogResult result)
+                {
+                    using (Ui.Answer(DialogResult.OK))
+                    {
+                        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                        timer.Tick += (s, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != ana && f.Visible && f.Modal);
+                            if (dialog != null) { timer.Stop(); dialog.DialogResult = result; }
+                        };
+                        timer.Start();
+                        Ui.Click(ana.Get<Label>(label));
+                        timer.Dispose();
+                    }
+                }
+
                 ana.Get<Button>("btn_secenekler").PerformClick();
                 string backup = Directory.CreateDirectory(Path.Combine(ws.Folder, "yedek")).FullName;
                 ana.Get<FolderBrowserDialog>("dosyaSec").SelectedPath = backup;
-                using (Ui.Answer(DialogResult.OK))
-                {
-                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                    timer.Tick += (s, e) =>
-                    {
-                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != ana && f.Visible && f.Modal);
-                        if (dialog != null) { timer.Stop(); dialog.DialogResult = DialogResult.OK; }
-                    };
-                    timer.Start();
-                    Ui.Click(ana.Get<Label>("lbl_YedekKlasor"));
-                    timer.Dispose();
-                }
+                Choose("lbl_YedekKlasor", DialogResult.OK);
                 Assert.Equal(backup, ws.MovieValue("SELECT yedeKlasor FROM ayarlar"));
                 Assert.Equal(backup, ana.Get<Label>("lbl_YedekKlasor").Text);
+
+                // Cancelling the watch folder picker keeps the setting; the backup path stays its own.
+                Choose("lbl_IzlemeKlasor", DialogResult.Cancel);
+                Assert.Equal("", ws.MovieValue("SELECT izleKlasor FROM ayarlar"));
 
                 using (var answer = Ui.Answer(DialogResult.OK))
                 {

@@ -224,14 +224,45 @@ namespace TY_MovieProject.Tests
         private readonly IWebProxy previous = WebRequest.DefaultWebProxy;
         private readonly OmdbStandIn.OmdbServer server = new OmdbStandIn.OmdbServer(
             OmdbStandIn.Catalog.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalog.xml")));
+        private readonly Route route = new Route();
 
         public StandIn()
         {
             server.Start(0);
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port + "/");
+            route.Server = new Uri("http://127.0.0.1:" + server.Port + "/");
+            WebRequest.DefaultWebProxy = route;
         }
 
         public void Stop() { server.Dispose(); }
+
+        /// <summary>From now on a request whose URL holds the text fails, as when the network drops.</summary>
+        public void Fail(string urlPart) { route.Failing = urlPart; }
+
+        /// <summary>Sends requests to the stand-in, and the failing ones to a port nothing listens on.</summary>
+        private sealed class Route : IWebProxy
+        {
+            public Uri Server;
+            public string Failing;
+            private readonly Uri closed = Closed();
+
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri destination)
+            {
+                return Failing != null && destination.AbsoluteUri.Contains(Failing) ? closed : Server;
+            }
+
+            public bool IsBypassed(Uri host) { return false; }
+
+            private static Uri Closed()
+            {
+                var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                return new Uri("http://127.0.0.1:" + port + "/");
+            }
+        }
 
         public void Dispose()
         {
