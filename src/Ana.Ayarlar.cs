@@ -155,12 +155,12 @@ namespace TY_MovieProject
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                // Sending WM_NCLBUTTONDOWN with hit-test 2 after releasing the mouse capture makes
-                // Windows move the borderless form as if it were dragged by its title bar. Opacity
-                // is lowered before the drag starts.
+                // Sending WM_NCLBUTTONDOWN with HT_CAPTION after releasing the mouse capture
+                // makes Windows move the borderless form as if it were dragged by its title bar.
+                // Opacity is lowered before the drag starts.
                 this.Opacity -= 0.2;
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 

@@ -96,10 +96,10 @@ namespace TY_MovieProject
             if (e.Button == MouseButtons.Left)
             {
                 // Releasing the mouse capture first lets the window manager take over the press.
-                // Sending WM_NCLBUTTONDOWN with 2 (the caption hit-test code) then drags the
-                // borderless form as if by its title bar.
+                // Sending WM_NCLBUTTONDOWN with HT_CAPTION (the caption hit-test code) then drags
+                // the borderless form as if by its title bar.
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void panel_ekle_MouseDown(object sender, MouseEventArgs e)
@@ -107,7 +107,7 @@ namespace TY_MovieProject
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void panel_Gor_MouseDown(object sender, MouseEventArgs e)
@@ -118,7 +118,7 @@ namespace TY_MovieProject
                 // the opacity again, and WinForms clamps Opacity to the range 0 to 1.
                 Opacity -= 0.2D;
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         #endregion TIKLAMA_AC_KAPA

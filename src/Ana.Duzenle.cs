@@ -396,10 +396,10 @@ namespace TY_MovieProject
             if(e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                // Releasing the mouse capture and sending a non-client left-button-down with 0x2,
-                // the caption hit-test code, makes Windows drag the borderless form as though its
-                // title bar were being dragged.
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+                // Releasing the mouse capture and sending a non-client left-button-down with
+                // HT_CAPTION, the caption hit-test code, makes Windows drag the borderless form as
+                // though its title bar were being dragged.
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
