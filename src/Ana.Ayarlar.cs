@@ -539,7 +539,7 @@ namespace TY_MovieProject
             {
                 if (MessageBox.Show(cmb_sezonSec.SelectedItem.ToString() + ". sezon bilgileri güncellenecektir !", "Güncelleme", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    string url = string.Format("http://www.omdbapi.com/?i=" + imdbKodu.ToString() + "&Season="
+                    string url = string.Format("http://www.omdbapi.com/?i=" + imdbKodu + "&Season="
                     + cmb_sezonSec.SelectedItem.ToString() + "&r=xml&apikey=YOUR_OMDB_API_KEY");
 
                     var doc = new System.Xml.XmlDocument();
@@ -553,24 +553,23 @@ namespace TY_MovieProject
                             diziSezonSayisi = element.GetAttribute("totalSeasons");
                         }
 
-                        foreach (var node in doc.SelectNodes("root/result"))
+                        foreach (System.Xml.XmlElement ele in doc.SelectNodes("root/result"))
                         {
-                            var ele = (System.Xml.XmlElement)node;
                             DiziBaglantiyiAc();
                             // Season tables are named after the title with spaces removed and
                             // quotes doubled, plus season and "_sezon". For example, "The Office"
                             // season 2 becomes 'TheOffice_2_sezon'. This name must match the one
                             // used when the tables are created.
-                            SQLiteCommand sslq = new SQLiteCommand("UPDATE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
+                            SQLiteCommand bolumGuncelle = new SQLiteCommand("UPDATE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
                                 cmb_sezonSec.SelectedItem.ToString() + "_sezon'" +
                             " SET diziBolumIsim=@bolumIsim,diziBolumImdbPuan=@bolumImdbPuan,diziYayinTarihi=@yayinTarih WHERE diziBolumNumara=@bolumNumara", diziBaglanti);
-                            sslq.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
-                            sslq.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
-                            sslq.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
-                            sslq.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
-                            sslq.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
-                            sslq.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
-                            sslq.ExecuteNonQuery();
+                            bolumGuncelle.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
+                            bolumGuncelle.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
+                            bolumGuncelle.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
+                            bolumGuncelle.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
+                            bolumGuncelle.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
+                            bolumGuncelle.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
+                            bolumGuncelle.ExecuteNonQuery();
                             diziBaglanti.Close();
                         }
 
@@ -578,22 +577,22 @@ namespace TY_MovieProject
                         if (Convert.ToInt32(diziSezonSayisi) > cmb_sezonSec.Items.Count)
                         {
                             DiziBaglantiyiAc();
-                            SQLiteCommand seasons = new SQLiteCommand("UPDATE diziler SET diziSezonSayisi=@sezonS WHERE diziImdbID=@Kodum", diziBaglanti);
-                            seasons.Parameters.AddWithValue("@sezonS", diziSezonSayisi);
-                            seasons.Parameters.AddWithValue("@Kodum", imdbKodu);
-                            seasons.ExecuteNonQuery();
+                            SQLiteCommand sezonSayisiGuncelle = new SQLiteCommand("UPDATE diziler SET diziSezonSayisi=@sezonS WHERE diziImdbID=@Kodum", diziBaglanti);
+                            sezonSayisiGuncelle.Parameters.AddWithValue("@sezonS", diziSezonSayisi);
+                            sezonSayisiGuncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                            sezonSayisiGuncelle.ExecuteNonQuery();
                             diziBaglanti.Close();
 
                             //yeni sezonlar için yer tutucu tabloları ekle
                             for (int i = cmb_sezonSec.Items.Count + 1; i <= Convert.ToInt32(diziSezonSayisi); i++)
                             {
                                 DiziBaglantiyiAc();
-                                SQLiteCommand ssllqq = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
+                                SQLiteCommand sezonOlustur = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
                                     i.ToString() + "_sezon'" +
                                     "(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),"
                                     + "diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))", diziBaglanti);
-                                ssllqq.Parameters.AddWithValue("@diziIsim", (lbl_filmAdi.Text + "_" + i.ToString() + "_sezon").ToString());
-                                ssllqq.ExecuteNonQuery();
+                                sezonOlustur.Parameters.AddWithValue("@diziIsim", lbl_filmAdi.Text + "_" + i.ToString() + "_sezon");
+                                sezonOlustur.ExecuteNonQuery();
                                 diziBaglanti.Close();
                             }
 
@@ -618,23 +617,20 @@ namespace TY_MovieProject
 
                                     if (doc2.SelectNodes("root/result").Count > 0)
                                     {
-                                        foreach (var node in doc2.SelectNodes("root/result"))
+                                        foreach (System.Xml.XmlElement ele in doc2.SelectNodes("root/result"))
                                         {
-                                            var ele = (System.Xml.XmlElement)node;
-
-
                                             DiziBaglantiyiAc();
-                                            SQLiteCommand sslq = new SQLiteCommand("INSERT INTO '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
+                                            SQLiteCommand sezonEkle = new SQLiteCommand("INSERT INTO '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" +
                                                 i.ToString() + "_sezon'" +
                                             " (diziBolumImdbID,diziBolumNumara,diziBolumIsim,diziBolumImdbPuan,diziYayinTarihi,diziBolumIzlenme)" +
                                             " VALUES (@bolumID,@bolumNumara,@bolumIsim,@bolumImdbPuan,@yayinTarih,@bolumIzlenmeDurum)", diziBaglanti);
-                                            sslq.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
-                                            sslq.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
-                                            sslq.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
-                                            sslq.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
-                                            sslq.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
-                                            sslq.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
-                                            sslq.ExecuteNonQuery();
+                                            sezonEkle.Parameters.AddWithValue("@bolumID", ele.GetAttribute("imdbID") ?? "");
+                                            sezonEkle.Parameters.AddWithValue("@bolumNumara", ele.GetAttribute("Episode") ?? "");
+                                            sezonEkle.Parameters.AddWithValue("@bolumIsim", ele.GetAttribute("Title") ?? "");
+                                            sezonEkle.Parameters.AddWithValue("@bolumImdbPuan", ele.GetAttribute("imdbRating") ?? "");
+                                            sezonEkle.Parameters.AddWithValue("@yayinTarih", ele.GetAttribute("Released") ?? "");
+                                            sezonEkle.Parameters.AddWithValue("@bolumIzlenmeDurum", "0");
+                                            sezonEkle.ExecuteNonQuery();
                                             diziBaglanti.Close();
                                         }
                                         // A season with no results doesn't advance the progress bar.
