@@ -16,7 +16,6 @@ namespace TY_MovieProject
 {
     public partial class Ana : Form, ISharpUpdatable
     {
-        #region FilmGoruntule
         private void label12_Click(object sender, EventArgs e)
         {
             try
@@ -30,9 +29,7 @@ namespace TY_MovieProject
                 MessageBox.Show("Geçerli klasör bulunamadı !.", "Hata !", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        #endregion FilmGoruntule
 
-        #region TIKLAMA_AC_KAPA
         private void txt_filmPuani_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only control keys, digits and the decimal point get through; the rules below then
@@ -121,7 +118,6 @@ namespace TY_MovieProject
                 SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
-        #endregion TIKLAMA_AC_KAPA
 
         #region ACIKLAMALAR
         private void lbl_imdbPuan_Click(object sender, EventArgs e)
@@ -338,7 +334,6 @@ namespace TY_MovieProject
 
         #endregion LISTELEMELER
 
-        #region BACKGROUNDWORKER
         private void ıMDBSayfasıToolStripMenuItem_Click(object sender, EventArgs e)
         {
             secilenBolum = dg_diziSezon.SelectedRows[0].Cells[6].Value.ToString();
@@ -378,8 +373,6 @@ namespace TY_MovieProject
             Process.Start("https://rarbg.to/torrents.php?search=" + lbl_filmAdi.Text.Replace(" ", "+") + " " + sezon + bolum + "&order=seeders&by=DESC");
         }
 
-        #endregion BACKGROUNDWORKER
-
         #region OPACITYDEGISTIR
         private void panel_Gor_MouseMove(object sender, MouseEventArgs e)
         {
@@ -391,7 +384,6 @@ namespace TY_MovieProject
         }
         #endregion OPACITYDEGISTIR
 
-        #region DIZILERTAB
         private void dg_diziSezon_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.S)
@@ -418,7 +410,6 @@ namespace TY_MovieProject
         private void aramaYap_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         }
-        #endregion DIZILERTAB
         private void btn_resimKapa_Click(object sender, EventArgs e)
         {
             panel_Gor.BackgroundImage = null;
