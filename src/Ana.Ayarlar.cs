@@ -765,11 +765,11 @@ namespace TY_MovieProject
         /// Reports whether the text has a dot. The char is set to '.' only when the dot is found,
         /// so the caller's value is left alone otherwise.
         /// </summary>
-        private bool alreadyExist(string _text, ref char KeyChar)
+        private bool alreadyExist(string text, ref char ayirici)
         {
-            if (_text.IndexOf('.') > -1)
+            if (text.IndexOf('.') > -1)
             {
-                KeyChar = '.';
+                ayirici = '.';
                 return true;
             }
             else return false;

@@ -34,32 +34,32 @@ namespace TY_MovieProject
         {
             // Only control keys, digits and the decimal point get through; the rules below then
             // narrow where a point or a digit may go.
-            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
+            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
 
-            char ch = 's';
+            char eskiChar = 's';
             if (e.KeyChar == '.')
             {
                 // A point is refused in an empty box, at the caret's start position, when the text
                 // is already two or more characters long, or when alreadyExist reports a separator
                 // is present. So only one digit may come before it, as in "8.".
-                if ((txt_filmPuani.Text.Length == 0))
+                if (txt_filmPuani.Text.Length == 0)
                     e.Handled = true;
                 if (txt_filmPuani.SelectionStart == 0)
                     e.Handled = true;
-                if (!(txt_filmPuani.Text.Length < 2))
+                if (txt_filmPuani.Text.Length >= 2)
                     e.Handled = true;
-                if (alreadyExist(txt_filmPuani.Text, ref ch))
+                if (alreadyExist(txt_filmPuani.Text, ref eskiChar))
                     e.Handled = true;
                 // When a point is typed inside the text instead of at its end, it is refused if
                 // more than two characters would follow it. Typing a point before "55" is allowed,
                 // but not before "555".
-                if (((txt_filmPuani.SelectionStart != txt_filmPuani.Text.Length) && !e.Handled))
+                if (txt_filmPuani.SelectionStart != txt_filmPuani.Text.Length && !e.Handled)
                 {
-                    string am = txt_filmPuani.Text.Substring(txt_filmPuani.SelectionStart);
-                    if ((am.Length > 2))
+                    string txtright = txt_filmPuani.Text.Substring(txt_filmPuani.SelectionStart);
+                    if (txtright.Length > 2)
                     {
                         e.Handled = true;
                     }
@@ -71,11 +71,11 @@ namespace TY_MovieProject
                 // Once a separator exists, a digit typed after it is refused when two characters
                 // already follow it. From "8." the box can grow to "8.5" and then "8.55", but no
                 // further.
-                if (alreadyExist(txt_filmPuani.Text, ref ch))
+                if (alreadyExist(txt_filmPuani.Text, ref eskiChar))
                 {
-                    int chi = txt_filmPuani.Text.IndexOf(ch);
-                    string a = txt_filmPuani.Text.Substring(chi + 1);
-                    if ((txt_filmPuani.SelectionStart > chi) && a.Length > 1)
+                    int eskiIndis = txt_filmPuani.Text.IndexOf(eskiChar);
+                    string txttext = txt_filmPuani.Text.Substring(eskiIndis + 1);
+                    if (txt_filmPuani.SelectionStart > eskiIndis && txttext.Length > 1)
                     {
                         e.Handled = true;
                     }
@@ -155,11 +155,11 @@ namespace TY_MovieProject
                         if (gecerliDurum == "film")
                         {
                             BaglantiyiAc();
-                            var Database =
+                            var puanGuncelle =
                        new SQLiteCommand("UPDATE filmler SET filmImdbPuan=@Yedek WHERE imdbIDs=@Kodum", baglanti);
-                            Database.Parameters.AddWithValue("@Yedek", imdbPuani);
-                            Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                            Database.ExecuteNonQuery();
+                            puanGuncelle.Parameters.AddWithValue("@Yedek", imdbPuani);
+                            puanGuncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                            puanGuncelle.ExecuteNonQuery();
                             baglanti.Close();
                             if (gecerliDurum == "film")
                             {
@@ -184,11 +184,11 @@ namespace TY_MovieProject
                         else if (gecerliDurum == "dizi")
                         {
                             DiziBaglantiyiAc();
-                            var Database =
+                            var puanGuncelle =
                      new SQLiteCommand("UPDATE diziler SET diziImdbPuan=@Yedek WHERE diziImdbID=@Kodum", diziBaglanti);
-                            Database.Parameters.AddWithValue("@Yedek", imdbPuani);
-                            Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                            Database.ExecuteNonQuery();
+                            puanGuncelle.Parameters.AddWithValue("@Yedek", imdbPuani);
+                            puanGuncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                            puanGuncelle.ExecuteNonQuery();
                             diziBaglanti.Close();
                             if (gecerliDurum == "film")
                             {
@@ -424,10 +424,10 @@ namespace TY_MovieProject
                 try
                 {
                     BaglantiyiAc();
-                    SQLiteCommand Database =
+                    SQLiteCommand guncelle =
                             new SQLiteCommand("UPDATE filmler SET tekrarIzleme=1 WHERE imdbIDs=@Kodum", baglanti);
-                    Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                    Database.ExecuteNonQuery();
+                    guncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                    guncelle.ExecuteNonQuery();
                     baglanti.Close();
                 }
                 catch (Exception)
@@ -441,10 +441,10 @@ namespace TY_MovieProject
                 try
                 {
                     BaglantiyiAc();
-                    SQLiteCommand Database =
+                    SQLiteCommand guncelle =
                             new SQLiteCommand("UPDATE filmler SET tekrarIzleme=0 WHERE imdbIDs=@Kodum", baglanti);
-                    Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                    Database.ExecuteNonQuery();
+                    guncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                    guncelle.ExecuteNonQuery();
                     baglanti.Close();
                     Olustur();
                 }
@@ -467,17 +467,17 @@ namespace TY_MovieProject
                     // The count update and the new table are one transaction, so if CREATE TABLE
                     // fails nothing is committed and the count stays as it was.
                     SQLiteTransaction islem = diziBaglanti.BeginTransaction();
-                    SQLiteCommand Database =
+                    SQLiteCommand sezonSayisiGuncelle =
                         new SQLiteCommand("UPDATE diziler SET diziSezonSayisi=@Yedek WHERE diziImdbID=@Kodum", diziBaglanti);
-                    Database.Parameters.AddWithValue("@Yedek", (cmb_sezonSec.Items.Count + 1).ToString());
-                    Database.Parameters.AddWithValue("@Kodum", imdbKodu);
-                    Database.ExecuteNonQuery();
+                    sezonSayisiGuncelle.Parameters.AddWithValue("@Yedek", (cmb_sezonSec.Items.Count + 1).ToString());
+                    sezonSayisiGuncelle.Parameters.AddWithValue("@Kodum", imdbKodu);
+                    sezonSayisiGuncelle.ExecuteNonQuery();
                     // The table name is the title with spaces removed and single quotes doubled,
                     // followed by the season number. For example "Breaking Bad" at season 4 gives
                     // 'BreakingBad_4_sezon'. Two titles that differ only by spaces map to the same
                     // name.
-                    SQLiteCommand com = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" + (cmb_sezonSec.Items.Count + 1) + "_sezon'(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))", diziBaglanti);
-                    com.ExecuteNonQuery();
+                    SQLiteCommand sezonOlustur = new SQLiteCommand("CREATE TABLE '" + lbl_filmAdi.Text.Replace(" ", "").Replace("'", "''") + "_" + (cmb_sezonSec.Items.Count + 1) + "_sezon'(ID INTEGER IDENTITY(1,1) PRIMARY KEY,diziImdbID varchar(100),diziBolumNumara varchar(3),diziBolumIsim varchar(150),diziBolumImdbPuan varchar(5),diziBolumImdbID varchar(60),diziBolumPuanim varchar(5),diziBolumYorumum varchar(500),diziYayinTarihi varchar(60),diziBolumIzlenme varchar(2))", diziBaglanti);
+                    sezonOlustur.ExecuteNonQuery();
                     islem.Commit();
                     diziBaglanti.Close();
                 }
