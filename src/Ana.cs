@@ -209,8 +209,7 @@ namespace TY_MovieProject
             Marshal.FreeHGlobal(renkAdi);
             // The immersive colour comes back packed as 0xAABBGGRR, so red sits in the low byte
             // and blue in bits 16-23. For example 0xFF0078D7 gives A=255, R=0xD7, G=0x78, B=0x00.
-            Color c = Color.FromArgb((byte)((0xFF000000 & color) >> 24), (byte)(0x000000FF & color), (byte)((0x0000FF00 & color) >> 8), (byte)((0x00FF0000 & color) >> 16));
-            rengim = c;
+            rengim = Color.FromArgb((byte)((0xFF000000 & color) >> 24), (byte)(0x000000FF & color), (byte)((0x0000FF00 & color) >> 8), (byte)((0x00FF0000 & color) >> 16));
             
             byte[] fontData = TY_MovieProject.Properties.Resources.fontEdo;
             IntPtr fontPtr = Marshal.AllocCoTaskMem(fontData.Length);
@@ -219,8 +218,8 @@ namespace TY_MovieProject
             // Each font is registered twice: AddMemoryFont makes it usable by GDI+ through the
             // PrivateFontCollection, and AddFontMemResourceEx makes the same bytes available to
             // GDI text rendering.
-            fonts.AddMemoryFont(fontPtr, TY_MovieProject.Properties.Resources.fontEdo.Length);
-            AddFontMemResourceEx(fontPtr, (uint)TY_MovieProject.Properties.Resources.fontEdo.Length, IntPtr.Zero, ref dummy);
+            fonts.AddMemoryFont(fontPtr, fontData.Length);
+            AddFontMemResourceEx(fontPtr, (uint)fontData.Length, IntPtr.Zero, ref dummy);
             // The buffers are not freed: GDI+ reads a memory font from them whenever it draws with
             // it, so they are kept for the life of the process.
 
@@ -228,8 +227,8 @@ namespace TY_MovieProject
             IntPtr fontPtr2 = Marshal.AllocCoTaskMem(fontData2.Length);
             Marshal.Copy(fontData2, 0, fontPtr2, fontData2.Length);
             uint dummy2 = 0u;
-            fonts.AddMemoryFont(fontPtr2, TY_MovieProject.Properties.Resources.font55.Length);
-            AddFontMemResourceEx(fontPtr2, (uint)TY_MovieProject.Properties.Resources.font55.Length, IntPtr.Zero, ref dummy2);
+            fonts.AddMemoryFont(fontPtr2, fontData2.Length);
+            AddFontMemResourceEx(fontPtr2, (uint)fontData2.Length, IntPtr.Zero, ref dummy2);
 
             // Families[0] and Families[1] are taken to be the two fonts loaded above. The
             // collection lists families in its own order, not necessarily the order they were
