@@ -239,7 +239,7 @@ namespace TY_MovieProject
 
         public const int WM_NCLBUTTONDOWN = 161, HT_CAPTION = 2;
 
-        private const int CS_DBLCLKS = 8, WS_MINIMIZEBOX = 0x00020000;
+        private const int CS_DBLCLKS = 8, WS_MINIMIZEBOX = 0x00020000, CS_DROPSHADOW = 0x00020000;
         protected override CreateParams CreateParams
         {
             get
@@ -249,15 +249,12 @@ namespace TY_MovieProject
                 // custom border and caption.
                 cp.Style = cp.Style | WS_MINIMIZEBOX;
                 cp.ClassStyle = cp.ClassStyle | CS_DBLCLKS;
-                // This ORs the window-style value 0x00020000 into the class style. As a
-                // class-style bit that value is CS_DROPSHADOW, which is what gives the window its
-                // shadow.
-                cp.ClassStyle |= WS_MINIMIZEBOX;//for drop shadow
+                cp.ClassStyle |= CS_DROPSHADOW;//for drop shadow
                 return cp;
             }
         }
 
-        #region IsharpUpdatable Members
+        #region ISharpUpdatable Members
         /// <summary>
         /// The name of this application
         /// </summary>
