@@ -55,7 +55,7 @@ namespace TY_MovieProject
         int scroolKonum = 0;
         private byte izlenmeDurumu = 0,kalinanyerfilm=7,kalinanyerdizi=7,gecerliSayfa=1;
         private Color rengim,panelColor,buttonColor,textBoxColor,textColor,menuBarColor;
-        private string arama, siralamametni = "filmAdi", dizisiralamametni = "diziAd",diziFilm="movie",diziSezonSayisi="1",filmKonu,dizitursirala = "",aramametni,filmSuresi,kosul="",dizikosul="", tursirala = "",imdbKodu,secilenBolum,aranan,goods,gecerliDurum="film";
+        private string arama, siralamametni = "filmAdi", dizisiralamametni = "diziAd",diziFilm="movie",diziSezonSayisi="1",filmKonu,dizitursirala = "",aramametni,filmSuresi,kosul="",dizikosul="", tursirala = "",imdbKodu,secilenBolum,aranan,resimLinki,gecerliDurum="film";
         WebRequest request;
         string geciciPuan;
         System.Data.SQLite.SQLiteConnection baglanti = new System.Data.SQLite.SQLiteConnection("Data Source=kayitlar/tymovies.s3db");
@@ -587,9 +587,9 @@ namespace TY_MovieProject
                 // when no image has loaded yet or the image format cannot be drawn on.
                 using (var graphics = Graphics.FromImage(img))
                 {
-                    Pen green = new Pen(Color.FromArgb(220, SystemColors.WindowFrame), img.Width);
-                    graphics.DrawLine(green, 150, 500, 150, 0);
-                    green.Dispose();
+                    Pen kalem = new Pen(Color.FromArgb(220, SystemColors.WindowFrame), img.Width);
+                    graphics.DrawLine(kalem, 150, 500, 150, 0);
+                    kalem.Dispose();
                     graphics.Save();
                 }
                 pic.Image = img;

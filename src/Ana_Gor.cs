@@ -405,17 +405,17 @@ namespace TY_MovieProject
                 {
                     sourcecode = GetSourceCode(@"https://www.googleapis.com/customsearch/v1?key=YOUR_GOOGLE_API_KEY&cx=YOUR_SEARCH_ENGINE_ID&q=" + Uri.EscapeDataString((string)e.Argument) + "+movie&searchType=image&fileType=jpg&imgSize=xlarge&alt=json");
                 }
-                //Get the actual image url(FIRST IMAGE) from the above content and fill "goods" variable.
+                //Get the actual image url(FIRST IMAGE) from the above content and fill "resimLinki" variable.
                 int startIndex = sourcecode.IndexOf("link\":");
                 int endIndex = sourcecode.IndexOf("displayLink");
                 // Takes the text between the first "link\":" and "displayLink". The start skips 8
                 // characters after the key, and the end stops 7 characters before displayLink. For
                 // example, with link at 100 and displayLink at 300, the substring starts at 108
                 // with length 185, ending at 292.
-                goods = sourcecode.Substring(startIndex + 8, endIndex - startIndex - 15);
+                resimLinki = sourcecode.Substring(startIndex + 8, endIndex - startIndex - 15);
                 // The request is only created here. The actual download runs in RunWorkerCompleted
                 // on the UI thread, so panel_Gor can be set there directly.
-                request = WebRequest.Create(goods);
+                request = WebRequest.Create(resimLinki);
             }
             catch (Exception)
             {
