@@ -61,7 +61,7 @@ namespace TY_MovieProject
         System.Data.SQLite.SQLiteConnection baglanti = new System.Data.SQLite.SQLiteConnection("Data Source=kayitlar/tymovies.s3db");
         System.Data.SQLite.SQLiteConnection diziBaglanti = new System.Data.SQLite.SQLiteConnection("Data Source=kayitlar/tyseries.s3db");
         
-        int bas = 39, bit = 50;
+        int konumX = 39, konumY = 50;
         byte sayac = 0, say = 0;
         private byte temam;
 
@@ -409,8 +409,8 @@ namespace TY_MovieProject
         {
             // The first tile starts at x=39, y=50. These numbers must match the reset values used
             // in the wrap logic further down.
-            bas = 39; //39
-            bit = 50;
+            konumX = 39;
+            konumY = 50;
             btn_filmiKaldir.Text = "Filmi Kaldır";
             btn_filmiKaldir.BackColor = System.Drawing.SystemColors.WindowFrame;
             lbl_sonucSay.Visible = true;
@@ -472,7 +472,7 @@ namespace TY_MovieProject
                     pic.BackColor = Color.FromArgb(100, Color.Red);
                     ipucu.SetToolTip(pic, dt.Rows[w][2].ToString() + " (" + dt.Rows[w][3].ToString() + ")");
 
-                    pic.Location = new Point(bas, bit);
+                    pic.Location = new Point(konumX, konumY);
                     pic.ContextMenuStrip = con_filmAyar;
 
                     
@@ -553,11 +553,11 @@ namespace TY_MovieProject
                     // Tiles step 140 px to the right. Once x passes 1017 the row wraps back to 39
                     // and moves down 200. Starting from 39, the x positions are 39, 179, …, 1019;
                     // 1019 triggers the wrap, so each row holds 7 tiles.
-                    bas += 140;
-                    if (bas > 1017)
+                    konumX += 140;
+                    if (konumX > 1017)
                     {
-                        bas = 39;
-                        bit += 200;
+                        konumX = 39;
+                        konumY += 200;
                     }
                     // Handlers are attached to each new PictureBox. Because the old tiles are
                     // disposed on every refresh, these handlers never pile up on the same control.

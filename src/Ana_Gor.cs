@@ -19,8 +19,8 @@ namespace TY_MovieProject
         {
             // Start position of the first poster in the grid. Poster x and y advance from these
             // values and wrap further down.
-            bas = 39;
-            bit = 50;
+            konumX = 39;
+            konumY = 50;
             gecerliDurum = "dizi";
             btn_filmiKaldir.Text = "Diziyi Kaldır";
             btn_filmiKaldir.BackColor = System.Drawing.SystemColors.WindowFrame;
@@ -79,7 +79,7 @@ namespace TY_MovieProject
                     ipucu.SetToolTip(filmsergile, dt.Rows[i][2].ToString() + " (" + dt.Rows[i][4].ToString() + ")");
                     filmsergile.BorderStyle = BorderStyle.FixedSingle;
                     filmsergile.SizeMode = PictureBoxSizeMode.StretchImage;
-                    filmsergile.Location = new System.Drawing.Point(bas, bit);
+                    filmsergile.Location = new System.Drawing.Point(konumX, konumY);
                     panel_Ana.Controls.Add(filmsergile);
 
                     /// <summary>
@@ -130,12 +130,12 @@ namespace TY_MovieProject
                     };
                     lbl2.BringToFront();
 
-                    bas = bas + 140;
+                    konumX = konumX + 140;
                     // Each poster is 132 px wide with an 8 px gap, so x steps by 140. From 39, the
                     // x values are 39, 179, 319, 459, 599, 739 and 879. The next value, 1019,
                     // passes 1017, so each row holds seven posters. Rows sit 200 px apart: the 194
                     // px poster height plus a 6 px gap.
-                    if (bas > 1017) { bas = 39; bit = bit + 200; }
+                    if (konumX > 1017) { konumX = 39; konumY = konumY + 200; }
 
                     /// <summary>
                     /// listelenen filmlerdeki default mause event'larını dinamik bir şekilde değiştiriyoruz.
