@@ -209,24 +209,24 @@ namespace TY_MovieProject
                     progressBar1.Visible = true;
                     BaglantiyiAc();
                     SQLiteCommand filmCek = new SQLiteCommand("SELECT ImdbIDs,filmImdbPuan FROM filmler", baglanti);
-                    DataTable urunler = new DataTable();
+                    DataTable filmTablosu = new DataTable();
                     SQLiteDataAdapter adaptor = new SQLiteDataAdapter(filmCek);
-                    urunler.Clear();
-                    adaptor.Fill(urunler);
+                    filmTablosu.Clear();
+                    adaptor.Fill(filmTablosu);
                     baglanti.Close();
-                    progressBar1.Maximum = urunler.Rows.Count;
+                    progressBar1.Maximum = filmTablosu.Rows.Count;
                     progressBar1.Value = 0;
                     // TASKBAR MANAGERI KULLANARAK WİNDOWS 7 UYMUNLU VE TAB LARLA İLETİŞİMDE AL.
                     TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.Normal);
                     //PROGRAMIN KULLANIMDA OLMASINI ENGELLER
                     this.Enabled = false;
                     // TÜM FİLMLERİ KONT ET
-                    for (int i = 0; i < urunler.Rows.Count; i++)
+                    for (int i = 0; i < filmTablosu.Rows.Count; i++)
                     {
                         // One request is sent for each stored film, one after another, on the UI
                         // thread. The form is disabled meanwhile, so this loop is what keeps the
                         // user from making changes while it runs.
-                        string link = string.Format("http://www.omdbapi.com/?i=" + urunler.Rows[i][0]+ "&plot=full&r=xml&apikey=YOUR_OMDB_API_KEY");
+                        string link = string.Format("http://www.omdbapi.com/?i=" + filmTablosu.Rows[i][0]+ "&plot=full&r=xml&apikey=YOUR_OMDB_API_KEY");
                         XmlDocument document = new XmlDocument();
                         document.Load(link);
                         // ELEMENT HATASI VAR İSE DURDUR.
@@ -234,10 +234,10 @@ namespace TY_MovieProject
                         {
                             break;
                         }
-                        foreach (XmlElement filmler in document.SelectNodes("root/movie"))
+                        foreach (XmlElement film in document.SelectNodes("root/movie"))
                         {
                             // ALINAN BİLGİLERİ İMDBPuan DEĞERİNE AKTAR
-                            geciciPuan = filmler.GetAttribute("imdbRating");
+                            geciciPuan = film.GetAttribute("imdbRating");
                         }
                         // The connection is opened on each pass but not closed inside the loop;
                         // the single Close after the catch runs on both success and failure.
@@ -246,7 +246,7 @@ namespace TY_MovieProject
                         // geciciPuan is a field, so its value carries over between iterations and
                         // between runs of this handler.
                         puanGuncelle.Parameters.AddWithValue("@Puan", geciciPuan ?? "");
-                        puanGuncelle.Parameters.AddWithValue("@Kimlik", urunler.Rows[i][0].ToString() ?? "");
+                        puanGuncelle.Parameters.AddWithValue("@Kimlik", filmTablosu.Rows[i][0].ToString() ?? "");
                         puanGuncelle.ExecuteNonQuery();
                         // PROGRESSBARI İVEDİLEŞTİR
                         progressBar1.Value += 1;
@@ -325,14 +325,14 @@ namespace TY_MovieProject
                         // KAÇINCI FİLMDE OLDUĞUMU BELİRT.
                         sayac = 0;
                         // BULUNAN FİLMLERİ DATAGRIDE EKLE
-                        foreach (XmlElement filmler in document.SelectNodes("root/result"))
+                        foreach (XmlElement film in document.SelectNodes("root/result"))
                         {
                             // DATAGRİDVİEW E YENİ SATIR EKLE
                             dg_arama.Rows.Add();
                             //IMDBIDS SİNİ DG_ARAMA İÇİNE EKLE.
-                            dg_arama.Rows[sayac].Cells[1].Value = filmler.GetAttribute("imdbID");
+                            dg_arama.Rows[sayac].Cells[1].Value = film.GetAttribute("imdbID");
                             //FİLM İSMİNİ DG_ARAMA DATAGRIDVIEWE EKLE.
-                            dg_arama.Rows[sayac].Cells[0].Value = filmler.GetAttribute("title");
+                            dg_arama.Rows[sayac].Cells[0].Value = film.GetAttribute("title");
                             //SATIR SAYISINI ARTTIR.
                             sayac++;
                         }
@@ -492,65 +492,65 @@ namespace TY_MovieProject
             // The selected row, not e.RowIndex, decides which episode is updated, so the edited
             // cell's row must be the one that is selected.
             secilenBolum = dg_diziSezon.SelectedRows[0].Cells[6].Value.ToString();
-            string gecicidurum = "";
-            string database = "";
+            string deger = "";
+            string sutun = "";
 
             // SUTUNLARI EVENTLERLE İLİŞKİLENDİR.
             if (dg_diziSezon.Columns[e.ColumnIndex].Name == "Column2")
             {
-                database = "diziBolumIsim";
+                sutun = "diziBolumIsim";
                 if (dg_diziSezon.SelectedRows[0].Cells[2].Value != null)
                 {
-                    gecicidurum = dg_diziSezon.SelectedRows[0].Cells[2].Value.ToString().Trim();
+                    deger = dg_diziSezon.SelectedRows[0].Cells[2].Value.ToString().Trim();
                 }
                 else
                 {
-                    gecicidurum = "";
+                    deger = "";
                 }
             }
             if (dg_diziSezon.Columns[e.ColumnIndex].Name == "Column3")
             {
-                database = "diziBolumImdbPuan";
+                sutun = "diziBolumImdbPuan";
                 if (dg_diziSezon.SelectedRows[0].Cells[3].Value != null)
                 {
-                    gecicidurum = dg_diziSezon.SelectedRows[0].Cells[3].Value.ToString().Trim();
+                    deger = dg_diziSezon.SelectedRows[0].Cells[3].Value.ToString().Trim();
                 }
                 else
                 {
-                    gecicidurum = "";
+                    deger = "";
                 }
             }
             // This is a separate if, not an else-if, from the two checks above. Only Column2,
             // Column3, Column6 and Column8 set a column name.
             if (dg_diziSezon.Columns[e.ColumnIndex].Name == "Column6")
             {
-                database = "diziBolumPuanim";
+                sutun = "diziBolumPuanim";
                 if (dg_diziSezon.SelectedRows[0].Cells[4].Value != null)
                 {
-                    gecicidurum = dg_diziSezon.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                    deger = dg_diziSezon.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 }
                 else
                 {
-                    gecicidurum = "";
+                    deger = "";
                 }
             }
             else if (dg_diziSezon.Columns[e.ColumnIndex].Name == "Column8")
             {
-                database = "diziBolumYorumum";
+                sutun = "diziBolumYorumum";
                 if (dg_diziSezon.SelectedRows[0].Cells[7].Value != null)
                 {
-                    gecicidurum = dg_diziSezon.SelectedRows[0].Cells[7].Value.ToString().Trim();
+                    deger = dg_diziSezon.SelectedRows[0].Cells[7].Value.ToString().Trim();
                 }
                 else
                 {
-                    gecicidurum = "";
+                    deger = "";
                 }
             }
             DiziBaglantiyiAc();
-            // The column name is spliced in quoted. If any other column was edited, database stays
+            // The column name is spliced in quoted. If any other column was edited, sutun stays
             // empty and the statement names an empty column.
-            SQLiteCommand bolumGuncelle = new SQLiteCommand("UPDATE " + SezonTabloAdi(cmb_sezonSec.SelectedItem.ToString()) + " SET '" + database + "'=@Puan WHERE diziBolumImdbID=@Kod", diziBaglanti);
-            bolumGuncelle.Parameters.AddWithValue("@Puan", gecicidurum ?? "");
+            SQLiteCommand bolumGuncelle = new SQLiteCommand("UPDATE " + SezonTabloAdi(cmb_sezonSec.SelectedItem.ToString()) + " SET '" + sutun + "'=@Puan WHERE diziBolumImdbID=@Kod", diziBaglanti);
+            bolumGuncelle.Parameters.AddWithValue("@Puan", deger ?? "");
             bolumGuncelle.Parameters.AddWithValue("@Kod", secilenBolum ?? "");
             bolumGuncelle.ExecuteNonQuery();
             diziBaglanti.Close();
