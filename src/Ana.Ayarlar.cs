@@ -21,8 +21,8 @@ namespace TY_MovieProject
             bool bulundu = false;
             try
             {
-                string[] mklist = Directory.GetDirectories(lbl_IzlemeKlasor2.Text.Replace("\\", "/"));
-                foreach (string f in mklist)
+                string[] klasorler = Directory.GetDirectories(lbl_IzlemeKlasor2.Text.Replace("\\", "/"));
+                foreach (string f in klasorler)
                 {
                     string fname = new DirectoryInfo(f).Name;
                     try
@@ -102,8 +102,8 @@ namespace TY_MovieProject
             bool bulundu = false;
             try
             {
-                string[] mklist = Directory.GetDirectories(lbl_IzlemeKlasor.Text.Replace("\\", "/"));
-                foreach (string f in mklist)
+                string[] klasorler = Directory.GetDirectories(lbl_IzlemeKlasor.Text.Replace("\\", "/"));
+                foreach (string f in klasorler)
                 {
                     string fname = new DirectoryInfo(f).Name;
                     try
@@ -473,10 +473,10 @@ namespace TY_MovieProject
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET yedeKlasor=@Yedek", baglanti);
-                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath.ToString());
+                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath);
                 cmd.ExecuteNonQuery();
                 baglanti.Close();
-                lbl_YedekKlasor.Text = dosyaSec.SelectedPath.ToString();
+                lbl_YedekKlasor.Text = dosyaSec.SelectedPath;
             }
         }
 
@@ -488,10 +488,10 @@ namespace TY_MovieProject
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET izleKlasor=@Yedek", baglanti);
-                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath.ToString());
+                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath);
                 cmd.ExecuteNonQuery();
                 baglanti.Close();
-                lbl_IzlemeKlasor.Text = dosyaSec.SelectedPath.ToString();
+                lbl_IzlemeKlasor.Text = dosyaSec.SelectedPath;
             }
         }
         //ayarlar Sayfasında izleme klasörü2 seçme
@@ -502,10 +502,10 @@ namespace TY_MovieProject
             {
                 baglanti.Open();
                 SQLiteCommand cmd = new SQLiteCommand("UPDATE ayarlar SET izleKlasor2=@Yedek", baglanti);
-                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath.ToString());
+                cmd.Parameters.AddWithValue("@Yedek", dosyaSec.SelectedPath);
                 cmd.ExecuteNonQuery();
                 baglanti.Close();
-                lbl_IzlemeKlasor2.Text = dosyaSec.SelectedPath.ToString();
+                lbl_IzlemeKlasor2.Text = dosyaSec.SelectedPath;
             }
         }
 
