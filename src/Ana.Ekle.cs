@@ -21,7 +21,7 @@ namespace TY_MovieProject
             // A negative row index means the header was clicked, so nothing is looked up.
             if (e.RowIndex >= 0)
             {
-                DataGridViewRow row = dg_arama.Rows[Convert.ToInt32(e.RowIndex)];
+                DataGridViewRow row = dg_arama.Rows[e.RowIndex];
                 // The second column of the search grid holds the value passed to BilgiCek as the
                 // lookup key.
                 arama = row.Cells[1].Value.ToString();

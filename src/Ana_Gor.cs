@@ -346,8 +346,8 @@ namespace TY_MovieProject
 
             string inputStringOyuncular = dt.Rows[0][7].ToString();
             string[] wordsOyuncular = inputStringOyuncular.Split(',');
-            // 265 + 22 = 287, the same start x that DiziGoruntule uses for actors.
-            int konum2 = 265 + 22;
+            // 287 is the same start x that DiziGoruntule uses for actors.
+            int konum2 = 287;
             for (int i = 0; i < wordsOyuncular.Length; i++)
             {
                 Label dinamikOyuncular = new Label();
@@ -529,8 +529,8 @@ namespace TY_MovieProject
         {
             try
             {
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                HttpWebResponse res = (HttpWebResponse)req.GetResponse();
+                WebRequest req = WebRequest.Create(url);
+                WebResponse res = req.GetResponse();
                 using (StreamReader sr = new StreamReader(res.GetResponseStream(), Encoding.UTF8))
                 {
                     return sr.ReadToEnd();
